@@ -161,7 +161,7 @@ namespace Quaveria
                             passenger1.Task.AlwaysKeepTask = true;
                             // AnyPassenger lets the game choose the seat. The second passenger is
                             // given RightRear.
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -232,7 +232,7 @@ namespace Quaveria
                             passenger2.BlockPermanentEvents = true;
                             passenger2.Task.ClearAll();
                             passenger2.Task.AlwaysKeepTask = true;
-                            passenger2.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger2.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger1.NoLongerNeeded();
@@ -351,7 +351,7 @@ namespace Quaveria
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
                             // AnyPassenger for the first passenger and RightRear for the second.
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -412,7 +412,7 @@ namespace Quaveria
                             passenger1.BlockPermanentEvents = true;
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -475,7 +475,7 @@ namespace Quaveria
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
                             // The first passenger's seat is left to the game.
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -537,7 +537,7 @@ namespace Quaveria
                             passenger1.BlockPermanentEvents = true;
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -598,7 +598,7 @@ namespace Quaveria
                             passenger1.BlockPermanentEvents = true;
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -784,7 +784,7 @@ namespace Quaveria
                             passenger1.Task.AlwaysKeepTask = true;
                             // The game picks the first passenger's seat, and the second takes
                             // RightRear.
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -853,7 +853,7 @@ namespace Quaveria
                             passenger2.Task.ClearAll();
                             passenger2.Task.AlwaysKeepTask = true;
                             // The second passenger's seat is left to the game.
-                            passenger2.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger2.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger1.NoLongerNeeded();
@@ -968,7 +968,7 @@ namespace Quaveria
                             passenger1.BlockPermanentEvents = true;
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -1029,7 +1029,7 @@ namespace Quaveria
                             passenger1.BlockPermanentEvents = true;
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -1091,7 +1091,7 @@ namespace Quaveria
                             passenger1.BlockPermanentEvents = true;
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -1152,7 +1152,7 @@ namespace Quaveria
                             passenger1.BlockPermanentEvents = true;
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
@@ -1213,7 +1213,7 @@ namespace Quaveria
                             passenger1.BlockPermanentEvents = true;
                             passenger1.Task.ClearAll();
                             passenger1.Task.AlwaysKeepTask = true;
-                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassenger);
+                            passenger1.Task.EnterVehicle(bus, VehicleSeat.AnyPassengerSeat);
                             Player.Money += BusFare;
 
                             passenger2.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);

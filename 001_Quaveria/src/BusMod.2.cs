@@ -12,17 +12,6 @@ namespace Quaveria
         #region Key Settings
 
 
-        Keys AppOn;
-        Keys AppOff;
-        Keys RadioOn;
-        Keys RadioNext;
-        Keys RadioPrevious;
-        Keys RadioOff;
-        Keys SelectStop;
-        Keys PosSelect;
-        Keys PosSave;
-        Keys KeyListKey;
-        Keys EnableSetKeys;
 
 
         #endregion Key Settings
@@ -35,7 +24,7 @@ namespace Quaveria
         /// field, so two settings bound to the same key would both be matched where the chain is
         /// not exclusive.
         /// </summary>
-        private void AppOn_KeyDown(Object sender, GTA.KeyEventArgs e)
+        private void AppOn_KeyDown(object sender, GTA.KeyEventArgs e)
         {
             // All key binds
             if (e.Key == AppOn)            
