@@ -1182,10 +1182,7 @@ namespace Quaveria
                                     Settings.SetValue("P2Stop1H", "USERSTOPA", Player.Character.Heading);
 
                                     P2Stop1 = false;
-                                    // After the second passenger, stop 1 returns to its own bus
-                                    // placement. For the other stops, this step sets the next
-                                    // stop's BStop flag instead.
-                                    BStop1 = true;
+                                    BStop2 = true;
                                     
                                     setped1 = false;
                                     setped2 = true;

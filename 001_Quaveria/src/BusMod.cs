@@ -591,9 +591,7 @@ namespace Quaveria
 			// fallback here, or the two will disagree.
 			FineSpeed = Settings.GetValueFloat("FineSpeed", "SETTINGS", 10f);
 			ArmDevice = Settings.GetValueFloat("ArmDevice", "SETTINGS", 23f);
-			// The fallback here is 23, while the field above starts at 13, so the 23 is what
-			// applies when the key is absent.
-			ExplodeDevice = Settings.GetValueFloat("ExplodeDevice", "SETTINGS", 23f);
+			ExplodeDevice = Settings.GetValueFloat("ExplodeDevice", "SETTINGS", 13f);
 			Deactivate = Settings.GetValueFloat("Deactivate", "SETTINGS", 32f);
 			StartFrenzy = Settings.GetValueFloat("StartFrenzy", "SETTINGS", 15f);
 			FinishFrenzy = Settings.GetValueFloat("FinishFrenzy", "SETTINGS", 5f);

@@ -135,6 +135,7 @@ namespace Quaveria
                 if (App_On && Exists(base.Player.Character))
                 {
                     base.Player.Character.SayAmbientSpeech("BUMP");
+                    ped = World.GetClosestPed(base.Player.Character.Position, 10f);
                     // Wait stalls this script's thread for 3 seconds, so ped answers about three
                     // seconds after the player speaks.
                     Wait(3000);

@@ -125,10 +125,7 @@ namespace GTA
 		public float Speed { get { return speed; } }
 		public DoorLock DoorLock { set { } }
 
-		public bool HazardLightsOn
-		{
-			set { hazardLights = value; Game.Print("vehicle: " + number + " hazard lights " + (value ? "on" : "off")); }
-		}
+		public bool HazardLightsOn { set { hazardLights = value; } }
 
 		public void Explode() { Game.Print("vehicle: " + number + " explodes"); }
 		public void Repair() { Game.Print("vehicle: " + number + " repaired"); }
