@@ -116,7 +116,7 @@ namespace GameHost
 				+ " wanted " + Game.player.WantedLevel + " model " + Game.player.Model
 				+ (me.visible ? "" : " hidden")
 				+ " vehicle " + (vehicle == null ? "none" : vehicle.number + " " + vehicle.model + " speed " + Format(vehicle.speed)
-					+ (vehicle.hazardLights ? " hazard" : ""))
+					+ (vehicle.hazardLights ? " hazard" : "") + (vehicle.doorsOpen ? " doors open" : ""))
 				+ " density " + Format(World.carDensity) + " islands " + (World.islandsUnlocked ? "unlocked" : "locked")
 				+ " radar " + (Game.radar ? "on" : "off")
 				+ " camera " + (Game.camera == null ? "off" : "on heading " + Format(Game.camera.heading));

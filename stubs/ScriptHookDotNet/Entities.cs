@@ -72,6 +72,7 @@ namespace GTA
 		{
 			if (vehicle == null) return;
 			position = new Vector3(vehicle.position.X + 2f, vehicle.position.Y, vehicle.position.Z);
+			vehicle.doorsOpen = true;
 			vehicle = null;
 		}
 
@@ -92,6 +93,7 @@ namespace GTA
 			if (free == VehicleSeat.None) return;
 			vehicle = target;
 			seat = free;
+			target.doorsOpen = true;
 		}
 	}
 
@@ -114,6 +116,7 @@ namespace GTA
 	{
 		internal float speed;
 		internal bool hazardLights;
+		internal bool doorsOpen;
 		const int PassengerSeats = 16;
 
 		internal Vehicle(Model model, Vector3 position) : base(model, position) { }
@@ -131,7 +134,7 @@ namespace GTA
 		public void Repair() { Game.Print("vehicle: " + number + " repaired"); }
 		public void Wash() { Game.Print("vehicle: " + number + " washed"); }
 		public void SoundHorn(int duration) { Game.Print("vehicle: " + number + " horn"); }
-		public void CloseAllDoors() { }
+		public void CloseAllDoors() { doorsOpen = false; }
 		public void MakeProofTo(bool bullets, bool fire, bool explosions, bool collisions, bool meleeAttacks) { }
 
 		public Ped GetPedOnSeat(VehicleSeat seat)
