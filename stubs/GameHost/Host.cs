@@ -119,15 +119,19 @@ namespace GameHost
 					+ (vehicle.hazardLights ? " hazard" : "") + (vehicle.doorsOpen ? " doors open" : ""))
 				+ " density " + Format(World.carDensity) + " islands " + (World.islandsUnlocked ? "unlocked" : "locked")
 				+ " radar " + (Game.radar ? "on" : "off")
-				+ " camera " + (Game.camera == null ? "off" : "on heading " + Format(Game.camera.heading));
+				+ " camera " + (Game.camera == null ? "off" : "on heading " + Format(Game.camera.heading)
+					+ (Game.camera.target == null ? "" : " at " + Game.camera.target.Where));
 		}
 
 		static string Describe(Entity entity)
 		{
 			string text = entity.number + " " + entity.Kind + " " + entity.model + " at " + entity.Where;
-			if (entity.blip != null) text += " blip " + (entity.blip.name == "" ? "-" : entity.blip.name);
+			if (entity.blip != null)
+				text += " blip " + (entity.blip.name == "" ? "-" : entity.blip.name) + (entity.blip.routeActive ? " route" : "")
+					+ (entity.blip.icon.HasValue ? " icon " + entity.blip.icon : "");
 			Ped ped = entity as Ped;
 			if (ped != null && ped.vehicle != null) text += " seat " + ped.seat + " in " + ped.vehicle.number;
+			if (ped != null && ped.Task.recorded.Count > 0) text += " tasks " + string.Join("; ", ped.Task.recorded);
 			Vehicle vehicle = entity as Vehicle;
 			Ped driver = vehicle == null ? null : vehicle.GetPedOnSeat(VehicleSeat.Driver);
 			if (driver != null) text += " driver " + (driver == Game.player ? "player" : driver.number.ToString());

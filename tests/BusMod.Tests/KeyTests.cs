@@ -88,7 +88,7 @@ namespace BusMod.Tests
 			Assert.Contains("text: Camera Enabled", game.Do("key Left", "key F11"));
 			game.Do("mouse 1 0", "tick 2");
 			Assert.Contains("hidden", game.Status());
-			Assert.Contains("camera on heading -720", game.Status());
+			Assert.Contains("camera on heading -720 at 0,0,0", game.Status());
 			Assert.Contains("text: Camera Disabled", game.Do("key F11"));
 			Assert.DoesNotContain("hidden", game.Status());
 			Assert.Contains("camera off", game.Status());

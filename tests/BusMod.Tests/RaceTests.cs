@@ -23,6 +23,7 @@ namespace BusMod.Tests
 			Session game = Start(new Session(), "NumPad1");
 			Assert.Contains("at 2197.06,465.32,5.95 ", game.Status());
 			Assert.Equal(3, game.Near(40).Count(line => line.Contains(" vehicle BUS ") && line.Contains(" blip Bus")));
+			Assert.Equal(3, game.Near(40).Count(line => line.Contains(" ped M_M_BUSDRIVER ") && line.Contains(" tasks DriveTo -651.75,1185.27,19.48; Wait 8000")));
 			Assert.Contains("text: You Are The WINNER!!!! $5000 PrizeMoney Awarded", game.Do("goto " + FinishLine, "tick"));
 			Assert.Equal(5000, game.Money());
 			Assert.Contains("density 1", game.Status());
@@ -47,7 +48,7 @@ namespace BusMod.Tests
 			Session game = Start(new Session(Session.Ini("[USER_RACE9]", "RaceBusPX=100", "RaceBusPY=200", "RaceBusPZ=10",
 				"FinishX=500", "FinishY=600", "FinishZ=10")), "NumPad9");
 			Assert.Contains("at 100,200,10 ", game.Status());
-			Assert.Contains(game.Do("goto 500 600 10", "near 1"), line => line.Contains("object CJ_R_ICON_FLAG") && line.Contains("blip FinishLine"));
+			Assert.Contains(game.Do("goto 500 600 10", "near 1"), line => line.Contains("object CJ_R_ICON_FLAG") && line.Contains("blip FinishLine route icon Area_Finish_Flag"));
 			Assert.Contains("text: You Are The WINNER!!!! $5000 PrizeMoney Awarded", game.Do("tick"));
 		}
 
