@@ -118,7 +118,7 @@ namespace GameHost
 				+ " vehicle " + (vehicle == null ? "none" : vehicle.number + " " + vehicle.model + " speed " + Format(vehicle.speed)
 					+ (vehicle.hazardLights ? " hazard" : "") + (vehicle.doorsOpen ? " doors open" : ""))
 				+ " density " + Format(World.carDensity) + " islands " + (World.islandsUnlocked ? "unlocked" : "locked")
-				+ " radar " + (Game.radar ? "on" : "off")
+				+ " radar " + (Game.radar ? "on" : "off") + (Game.faded ? " screen dark" : "")
 				+ " camera " + (Game.camera == null ? "off" : "on heading " + Format(Game.camera.heading)
 					+ (Game.camera.target == null ? "" : " at " + Game.camera.target.Where));
 		}

@@ -149,6 +149,7 @@ namespace GTA
 
 		public Ped CreatePedOnSeat(VehicleSeat seat, Model model)
 		{
+			if (!model.Loadable) return null;
 			Ped ped = new Ped(model, position);
 			ped.Seat(this, seat);
 			return ped;
@@ -207,8 +208,8 @@ namespace GTA
 
 		public void Wait(int duration) { tasks.Add("Wait " + duration); }
 		public void DriveTo(Vehicle vehicle, Vector3 target, float speed) { tasks.Add("DriveTo " + target); }
-		public void EnterVehicle(Vehicle vehicle, VehicleSeat seat) { tasks.Add("EnterVehicle " + seat); }
-		public void CruiseWithVehicle(Vehicle vehicle, float speed, bool obeyTrafficLaws) { tasks.Add("Cruise " + speed); }
+		public void EnterVehicle(Vehicle vehicle, VehicleSeat seat) { tasks.Add("EnterVehicle " + vehicle.number + " " + seat); }
+		public void CruiseWithVehicle(Vehicle vehicle, float speed, bool obeyTrafficLaws) { tasks.Add("Cruise " + vehicle.number + " " + speed); }
 	}
 
 	public class Camera

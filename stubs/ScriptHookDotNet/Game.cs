@@ -19,6 +19,7 @@ namespace GTA
 		internal static Ped targeted;
 		internal static Camera camera;
 		internal static bool radar;
+		internal static bool faded;
 		internal static readonly Camera gameCamera = new Camera();
 
 		/// <summary>Starts a new world: game folder, output, clock, player, keys and events.</summary>
@@ -36,6 +37,7 @@ namespace GTA
 			targeted = null;
 			camera = null;
 			radar = true;
+			faded = false;
 			Mouse.Movement = PointF.Empty;
 		}
 
@@ -55,11 +57,11 @@ namespace GTA
 
 		public static void DisplayText(string text) { Print("text: " + text); }
 		public static void DisplayText(string text, int duration) { Print("text: " + text); }
-		public static void FadeScreenIn() { }
-		public static void FadeScreenIn(int duration) { }
-		public static void FadeScreenOut() { }
-		public static void FadeScreenOut(int duration) { }
-		public static void FadeScreenOut(int duration, bool wait) { if (wait) clock += duration; }
+		public static void FadeScreenIn() { faded = false; }
+		public static void FadeScreenIn(int duration) { faded = false; }
+		public static void FadeScreenOut() { faded = true; }
+		public static void FadeScreenOut(int duration) { faded = true; }
+		public static void FadeScreenOut(int duration, bool wait) { faded = true; if (wait) clock += duration; }
 		public static void PlayPhoneKeypadTone(int tone, bool on) { }
 		public static void PlayCreditsMusic() { Print("music: credits on"); }
 		public static void StopCreditsMusic() { Print("music: credits off"); }
@@ -77,12 +79,12 @@ namespace GTA
 
 		public static Ped CreatePed(Model model, Vector3 position, RelationshipGroup group)
 		{
-			return new Ped(model, position);
+			return model.Loadable ? new Ped(model, position) : null;
 		}
 
-		public static Vehicle CreateVehicle(Model model, Vector3 position) { return new Vehicle(model, position); }
+		public static Vehicle CreateVehicle(Model model, Vector3 position) { return model.Loadable ? new Vehicle(model, position) : null; }
 
-		public static Object CreateObject(Model model, Vector3 position) { return new Object(model, position); }
+		public static Object CreateObject(Model model, Vector3 position) { return model.Loadable ? new Object(model, position) : null; }
 
 		/// <summary>The nearest existing ped within radius, never the player's own character.</summary>
 		public static Ped GetClosestPed(Vector3 position, float radius)

@@ -47,6 +47,9 @@ namespace GTA
 
 		public static implicit operator Model(string name) { return new Model(name); }
 
+		/// <summary>A model with no name is one the game can't load, so nothing is made of it.</summary>
+		internal bool Loadable { get { return !string.IsNullOrEmpty(name); } }
+
 		public static bool operator ==(Model a, Model b)
 		{
 			return string.Equals(a.name, b.name, StringComparison.OrdinalIgnoreCase);
