@@ -25,20 +25,21 @@ namespace Quaveria
                 Vector3 PlayerPos = Player.Character.Position; //Get Player Position
                 // Both flags must be true. Route_E is cleared at hand-over, so after a completed
                 // run every later press stops here until Route_E is true again. Inside, stops are
-                // tested in order 1 to 20 and then the hand-over point. Each branch returns, so at
-                // most one branch runs per press, and where two ranges overlap the lower-numbered
-                // stop wins. DistanceTo2D ignores height, and the 20-unit range is strict, so
-                // exactly 20 is out of range.
+                // tested in order 1 to 20 and then the hand-over point; a stop whose next pair
+                // already waits is passed over. Each branch returns, so at most one branch runs
+                // per press, and where two ranges overlap the lower-numbered stop wins.
+                // DistanceTo2D ignores height, and the 20-unit range is strict, so exactly 20 is
+                // out of range.
                 if (App_On && (Route_E) == true) //App On and Route On Check
                 {
                     //Bus Stop 1
-                    if (PlayerPos.DistanceTo2D(BusStop1E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop1E) < 20 && !Exists(World.GetClosestPed(P1Stop2E, 1)))
                     {
                         //Spawn Peds For Stop 2
                         Ped Passenger1Stop2E = World.CreatePed(P1Stop2E);
                         // Stop 2's passengers are created before checking whether stop 1's pair is
-                        // present, so they appear even when nobody boards here. Each press in
-                        // range repeats this and adds another pair and another sign.
+                        // present, so they appear even when nobody boards here. While they wait,
+                        // the test above fails, so a second press adds no pair or sign.
                         Passenger1Stop2E.Heading = P1Stop2EH;
                         Blip Passenger1Stop2EBlip = Passenger1Stop2E.AttachBlip();
                         Passenger1Stop2EBlip.Name = "Passenger";
@@ -52,8 +53,7 @@ namespace Quaveria
 
                         //Create A2B Bus Stop Sign 2
                         sign2 = World.CreateObject("BM_busstop_SIGN_5", BusStop2E);
-                        // sign2 is a field. A second press here leaves it pointing at the newest
-                        // sign only.
+                        // sign2 is a field, set once per pair placed.
                         sign2.Heading = BStop2EH;
 
                         //Check For Peds
@@ -67,7 +67,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -105,18 +105,18 @@ namespace Quaveria
 
                             //Set Station & Stop States
                             station = false;
-                            // The flags advance only when both passengers were found. This method
-                            // writes the flags but never reads them, so which branch runs depends
-                            // on distance alone. station is cleared only at this stop.
+                            // The flags advance only when both passengers and the bus were found.
+                            // This method writes the flags but never reads them. station is
+                            // cleared only at this stop.
                             stop1 = true;
                         }
-                        // Returns even when boarding failed, so a press near stop 1 never reaches
-                        // the later stop tests.
+                        // Returns even when boarding failed, so a press that stop 1 takes never
+                        // reaches the later stop tests.
                         return;
                     }
 
                     //Bus Stop 2
-                    if (PlayerPos.DistanceTo2D(BusStop2E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop2E) < 20 && !Exists(World.GetClosestPed(P1Stop3E, 1)))
                     {
                         //Spawn Peds For Stop 3
                         Ped Passenger1Stop3E = World.CreatePed(P1Stop3E);
@@ -147,7 +147,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -184,7 +184,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 3
-                    if (PlayerPos.DistanceTo2D(BusStop3E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop3E) < 20 && !Exists(World.GetClosestPed(P1Stop4E, 1)))
                     {
                         //Spawn Peds For Stop 4
                         Ped Passenger1Stop4E = World.CreatePed(P1Stop4E);
@@ -211,7 +211,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -247,7 +247,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 4
-                    if (PlayerPos.DistanceTo2D(BusStop4E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop4E) < 20 && !Exists(World.GetClosestPed(P1Stop5E, 1)))
                     {
                         //Spawn Peds For Stop 5
                         Ped Passenger1Stop5E = World.CreatePed(P1Stop5E);
@@ -275,7 +275,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -311,7 +311,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 5
-                    if (PlayerPos.DistanceTo2D(BusStop5E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop5E) < 20 && !Exists(World.GetClosestPed(P1Stop6E, 1)))
                     {
                         //Spawn Peds For Stop 6
                         Ped Passenger1Stop6E = World.CreatePed(P1Stop6E);
@@ -338,7 +338,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -373,7 +373,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 6
-                    if (PlayerPos.DistanceTo2D(BusStop6E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop6E) < 20 && !Exists(World.GetClosestPed(P1Stop7E, 1)))
                     {
                         //Spawn Peds For Stop 7
                         Ped Passenger1Stop7E = World.CreatePed(P1Stop7E);
@@ -400,7 +400,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -435,7 +435,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 7
-                    if (PlayerPos.DistanceTo2D(BusStop7E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop7E) < 20 && !Exists(World.GetClosestPed(P1Stop8E, 1)))
                     {
                         //Spawn Peds For Stop 8
                         Ped Passenger1Stop8E = World.CreatePed(P1Stop8E);
@@ -462,7 +462,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -497,7 +497,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 8
-                    if (PlayerPos.DistanceTo2D(BusStop8E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop8E) < 20 && !Exists(World.GetClosestPed(P1Stop9E, 1)))
                     {
                         //Spawn Peds For Stop 9
                         Ped Passenger1Stop9E = World.CreatePed(P1Stop9E);
@@ -525,7 +525,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -559,7 +559,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 9
-                    if (PlayerPos.DistanceTo2D(BusStop9E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop9E) < 20 && !Exists(World.GetClosestPed(P1Stop10E, 1)))
                     {
                         //Spawn Peds For Stop 10
                         Ped Passenger1Stop10E = World.CreatePed(P1Stop10E);
@@ -586,7 +586,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -620,7 +620,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 10
-                    if (PlayerPos.DistanceTo2D(BusStop10E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop10E) < 20 && !Exists(World.GetClosestPed(P1Stop11E, 1)))
                     {
                         //Spawn Peds For Stop 11
                         Ped Passenger1Stop11E = World.CreatePed(P1Stop11E);
@@ -647,7 +647,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -682,7 +682,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 11
-                    if (PlayerPos.DistanceTo2D(BusStop11E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop11E) < 20 && !Exists(World.GetClosestPed(P1Stop12E, 1)))
                     {
                         //Spawn Peds For Stop 12
                         Ped Passenger1Stop12E = World.CreatePed(P1Stop12E);
@@ -709,7 +709,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -743,7 +743,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 12
-                    if (PlayerPos.DistanceTo2D(BusStop12E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop12E) < 20 && !Exists(World.GetClosestPed(P1Stop13E, 1)))
                     {
                         //Spawn Peds For Stop 13
                         Ped Passenger1Stop13E = World.CreatePed(P1Stop13E);
@@ -770,7 +770,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -806,7 +806,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 13
-                    if (PlayerPos.DistanceTo2D(BusStop13E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop13E) < 20 && !Exists(World.GetClosestPed(P1Stop14E, 1)))
                     {
                         //Spawn Peds For Stop 14
                         Ped Passenger1Stop14E = World.CreatePed(P1Stop14E);
@@ -833,7 +833,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -868,7 +868,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 14
-                    if (PlayerPos.DistanceTo2D(BusStop14E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop14E) < 20 && !Exists(World.GetClosestPed(P1Stop15E, 1)))
                     {
                         //Spawn Peds For Stop 15
                         Ped Passenger1Stop15E = World.CreatePed(P1Stop15E);
@@ -895,7 +895,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -929,7 +929,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 15
-                    if (PlayerPos.DistanceTo2D(BusStop15E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop15E) < 20 && !Exists(World.GetClosestPed(P1Stop16E, 1)))
                     {
                         //Spawn Peds For Stop 16
                         Ped Passenger1Stop16E = World.CreatePed(P1Stop16E);
@@ -956,7 +956,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -990,7 +990,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 16
-                    if (PlayerPos.DistanceTo2D(BusStop16E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop16E) < 20 && !Exists(World.GetClosestPed(P1Stop17E, 1)))
                     {
                         //Spawn Peds For Stop 17
                         Ped Passenger1Stop17E = World.CreatePed(P1Stop17E);
@@ -1017,7 +1017,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -1052,7 +1052,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 17
-                    if (PlayerPos.DistanceTo2D(BusStop17E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop17E) < 20 && !Exists(World.GetClosestPed(P1Stop18E, 1)))
                     {
                         //Spawn Peds For Stop 18
                         Ped Passenger1Stop18E = World.CreatePed(P1Stop18E);
@@ -1079,7 +1079,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -1113,7 +1113,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 18
-                    if (PlayerPos.DistanceTo2D(BusStop18E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop18E) < 20 && !Exists(World.GetClosestPed(P1Stop19E, 1)))
                     {
                         //Spawn Peds For Stop 19
                         Ped Passenger1Stop19E = World.CreatePed(P1Stop19E);
@@ -1140,7 +1140,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -1174,7 +1174,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 19
-                    if (PlayerPos.DistanceTo2D(BusStop19E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop19E) < 20 && !Exists(World.GetClosestPed(P1Stop20E, 1)))
                     {
                         //Spawn Peds For Stop 20
                         Ped Passenger1Stop20E = World.CreatePed(P1Stop20E);
@@ -1201,7 +1201,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -1235,7 +1235,7 @@ namespace Quaveria
                     }
 
                     //Bus Stop 20
-                    if (PlayerPos.DistanceTo2D(BusStop20E) < 20)
+                    if (PlayerPos.DistanceTo2D(BusStop20E) < 20 && !Exists(World.GetClosestPed(NewDriver, 1)))
                     {
                         //Spawn New From Terminal
                         Ped Passenger1 = World.CreatePed(PedModelB, NewDriver, RelationshipGroup.Player);
@@ -1246,8 +1246,8 @@ namespace Quaveria
                         Passenger1.Heading = 139.4489F;
                         Blip Passenger1Blip = Passenger1.AttachBlip();
                         Passenger1Blip.Name = "NewDriver";
-                        // Route guidance now leads to the relief driver. A second press here
-                        // creates a second driver.
+                        // Route guidance now leads to the relief driver. While he waits, a second
+                        // press here creates no second driver.
                         Passenger1Blip.RouteActive = true;
 
                         //Check For Peds
@@ -1259,7 +1259,7 @@ namespace Quaveria
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
                         // If Peds Exist
-                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null)
+                        if (Exists(passenger1) && passenger1 != null && Exists(passenger2) && passenger2 != null && Exists(bus) && bus != null)
                         {
                             if ((Exists(bus)) && (bus != null))
                             {
@@ -1312,21 +1312,17 @@ namespace Quaveria
                         //Check For Bus
                         Vehicle bus = World.GetClosestVehicle(Player.Character.Position, 0);
 
-                        //Check For Bus
-                        Vehicle newBus = World.GetClosestVehicle(NewDriver, 10f);
-
                         //Give New Driver "Life"
                         DriveTask = new TaskSequence();
 
                         // New Driver waits, gets in, then drives the bus.
                         DriveTask.AddTask.Wait(5000);
                         // The 5000 ms wait is the first step of the sequence, so the driver starts
-                        // to board about 5 seconds after the sequence begins. newBus is searched
-                        // within 10 units of the NewDriver point, not at the player, so it need
-                        // not be the same vehicle as bus.
-                        DriveTask.AddTask.EnterVehicle(newBus, VehicleSeat.Driver);
+                        // to board about 5 seconds after the sequence begins, into the bus found at
+                        // the player.
+                        DriveTask.AddTask.EnterVehicle(bus, VehicleSeat.Driver);
                         // Cruises at BusMaxSpeed, which is 10.
-                        DriveTask.AddTask.CruiseWithVehicle(newBus, BusMaxSpeed, true);
+                        DriveTask.AddTask.CruiseWithVehicle(bus, BusMaxSpeed, true);
 
                         // If Bus And Peds Exist
                         if (Exists(NewDrvr) && NewDrvr != null && Exists(bus) && bus != null)

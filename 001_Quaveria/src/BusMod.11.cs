@@ -31,15 +31,11 @@ namespace Quaveria
                     // With car density at zero no ambient traffic is generated from here on, which
                     // keeps other cars off the start grid and the route.
                     World.CarDensity = 0.0f;
-                    // The screen stays faded out while the buses spawn and the player is warped.
-                    // It comes back only after the start area has loaded, so neither the spawns
-                    // nor the teleport are seen.
-                    Game.FadeScreenOut();
                     veh1 = World.CreateVehicle(BUS1, BusA);
                     // Headings are in degrees and are applied after the bus is created.
-                    veh1.Heading = 161.5206f;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = 161.5206f;
                         // The driver seat is read first. A non-player occupant already there is
                         // kept as the racer, and a new RaceDriver ped is made only when the seat
                         // is empty.
@@ -77,9 +73,9 @@ namespace Quaveria
                     // otherwise create a RaceDriver and mark the bus "Bus2". Any failure stops
                     // setup here.
                     veh2 = World.CreateVehicle(BUS2, BusB);
-                    veh2.Heading = 163.1386f;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = 163.1386f;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -105,9 +101,9 @@ namespace Quaveria
                     }
                     // The third rival follows the same rule at BusC and is marked "Bus3".
                     veh3 = World.CreateVehicle(BUS3, BusC);
-                    veh3.Heading = 162.4922f;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = 162.4922f;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -131,9 +127,17 @@ namespace Quaveria
                     {
                         return;
                     }
-                    // The player's bus is held only in this local. The start check after the
-                    // countdown is the one place it is tested with Exists.
+                    // The player's bus is held only in this local. It is tested with Exists once
+                    // made and again in the start check after the countdown.
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, BusPlayer);
+                    // Without the player's bus the race is abandoned too. The screen is faded out
+                    // only now, once all four buses exist, so no abandoned setup leaves it dark. It
+                    // comes back only after the start area has loaded, so the teleport is not seen.
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = 147.8629f;
 
                     // Warping seats the player at once with no walking in, and it runs while the
@@ -286,12 +290,11 @@ namespace Quaveria
                 if (App_On && RaceOn && Exists(Player.Character))
                 {
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     // Rival buses here face about 337 degrees and the player's bus about 333.
                     veh1 = World.CreateVehicle(BUS1, BusA2);
-                    veh1.Heading = 337.8463f;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = 337.8463f;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -320,9 +323,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, BusB2);
-                    veh2.Heading = 337.1227f;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = 337.1227f;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -347,9 +350,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, BusC2);
-                    veh3.Heading = 332.9704f;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = 332.9704f;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -374,6 +377,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, BusPlayer2);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = 333.5453f;
 
                     // The player is warped into the local bus while the screen is still faded out.
@@ -498,12 +506,11 @@ namespace Quaveria
                 if (App_On && RaceOn && Exists(Player.Character))
                 {
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     // This grid faces about 285 to 286 degrees for all four buses.
                     veh1 = World.CreateVehicle(BUS1, BusA3);
-                    veh1.Heading = 285.9023f;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = 285.9023f;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -532,9 +539,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, BusB3);
-                    veh2.Heading = 285.2054f;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = 285.2054f;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -559,9 +566,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, BusC3);
-                    veh3.Heading = 286.3279f;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = 286.3279f;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -586,6 +593,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, BusPlayer3);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = 285.5479f;
 
                     Player.Character.Task.WarpIntoVehicle(veh4, GTA.VehicleSeat.Driver);
@@ -704,12 +716,11 @@ namespace Quaveria
                 if (App_On && RaceOn && Exists(Player.Character))
                 {
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     // This grid faces about 179 to 180 degrees for all four buses.
                     veh1 = World.CreateVehicle(BUS1, BusA4);
-                    veh1.Heading = 179.2727f;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = 179.2727f;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -738,9 +749,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, BusB4);
-                    veh2.Heading = 179.5686f;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = 179.5686f;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -765,9 +776,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, BusC4);
-                    veh3.Heading = 179.2995f;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = 179.2995f;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -792,6 +803,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, BusPlayer4);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = 179.2224f;
 
                     Player.Character.Task.WarpIntoVehicle(veh4, GTA.VehicleSeat.Driver);
@@ -910,13 +926,12 @@ namespace Quaveria
                 if (App_On && RaceOn && Exists(Player.Character))
                 {
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     // The headings for the three rivals and the player's bus are the same values
                     // as in the first race.
                     veh1 = World.CreateVehicle(BUS1, BusA5);
-                    veh1.Heading = 161.5206f;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = 161.5206f;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -945,9 +960,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, BusB5);
-                    veh2.Heading = 163.1386f;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = 163.1386f;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -972,9 +987,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, BusC5);
-                    veh3.Heading = 162.4922f;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = 162.4922f;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -999,6 +1014,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, BusPlayer5);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = 147.8629f;
 
                     Player.Character.Task.WarpIntoVehicle(veh4, GTA.VehicleSeat.Driver);
@@ -1116,12 +1136,11 @@ namespace Quaveria
                 if (App_On && RaceOn && Exists(Player.Character))
                 {
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     // This grid faces about 138 to 140 degrees for all four buses.
                     veh1 = World.CreateVehicle(BUS1, BusA6);
-                    veh1.Heading = 139.2396f;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = 139.2396f;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -1150,9 +1169,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, BusB6);
-                    veh2.Heading = 139.6933f;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = 139.6933f;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -1177,9 +1196,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, BusC6);
-                    veh3.Heading = 139.2317f;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = 139.2317f;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -1204,6 +1223,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, BusPlayer6);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = 138.2021f;
 
                     Player.Character.Task.WarpIntoVehicle(veh4, GTA.VehicleSeat.Driver);
@@ -1321,12 +1345,11 @@ namespace Quaveria
                 if (App_On && RaceOn && Exists(Player.Character))
                 {
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     // This grid faces about 89 to 90 degrees for all four buses.
                     veh1 = World.CreateVehicle(BUS1, BusA7);
-                    veh1.Heading = 89.83516f;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = 89.83516f;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -1355,9 +1378,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, BusB7);
-                    veh2.Heading = 88.79082f;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = 88.79082f;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -1382,9 +1405,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, BusC7);
-                    veh3.Heading = 90.17755f;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = 90.17755f;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -1409,6 +1432,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, BusPlayer7);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = 90.04483f;
 
                     Player.Character.Task.WarpIntoVehicle(veh4, GTA.VehicleSeat.Driver);
@@ -1526,12 +1554,11 @@ namespace Quaveria
                 if (App_On && RaceOn && Exists(Player.Character))
                 {
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     // This grid faces about 180 degrees for all four buses.
                     veh1 = World.CreateVehicle(BUS1, BusA8);
-                    veh1.Heading = 180.7743f;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = 180.7743f;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -1560,9 +1587,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, BusB8);
-                    veh2.Heading = 180.2224f;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = 180.2224f;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -1587,9 +1614,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, BusC8);
-                    veh3.Heading = 180.2067f;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = 180.2067f;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -1614,6 +1641,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, BusPlayer8);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = 180.1782f;
 
                     Player.Character.Task.WarpIntoVehicle(veh4, GTA.VehicleSeat.Driver);
@@ -1741,12 +1773,11 @@ namespace Quaveria
                     // position, so both always match.
                     Vector3 TheFinish = new Vector3(FinishAX, FinishAY, FinishAZ);
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     veh1 = World.CreateVehicle(BUS1, RaceBus1);
                     // Headings also come from fields, RaceBusA1H to RaceBusAPH, in degrees.
-                    veh1.Heading = RaceBusA1H;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = RaceBusA1H;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -1775,9 +1806,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, RaceBus2);
-                    veh2.Heading = RaceBusA2H;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = RaceBusA2H;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -1802,9 +1833,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, RaceBus3);
-                    veh3.Heading = RaceBusA3H;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = RaceBusA3H;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -1829,6 +1860,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, RacePlayer);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = RaceBusAPH;
 
                     Player.Character.Task.WarpIntoVehicle(veh4, GTA.VehicleSeat.Driver);
@@ -1954,12 +1990,11 @@ namespace Quaveria
                     // TheFinish is both the DriveTo target and the flag position.
                     Vector3 TheFinish = new Vector3(FinishBX, FinishBY, FinishBZ);
                     World.CarDensity = 0.0f;
-                    Game.FadeScreenOut();
                     veh1 = World.CreateVehicle(BUS1, RaceBus1);
                     // Headings come from RaceBusB1H to RaceBusBPH, in degrees.
-                    veh1.Heading = RaceBusB1H;
                     if (Exists(veh1))
                     {
+                        veh1.Heading = RaceBusB1H;
                         pedDriver1 = veh1.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver1))
                         {
@@ -1988,9 +2023,9 @@ namespace Quaveria
                         return;
                     }
                     veh2 = World.CreateVehicle(BUS2, RaceBus2);
-                    veh2.Heading = RaceBusB2H;
                     if (Exists(veh2))
                     {
+                        veh2.Heading = RaceBusB2H;
                         pedDriver2 = veh2.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver2))
                         {
@@ -2015,9 +2050,9 @@ namespace Quaveria
                         return;
                     }
                     veh3 = World.CreateVehicle(BUS3, RaceBus3);
-                    veh3.Heading = RaceBusB3H;
                     if (Exists(veh3))
                     {
+                        veh3.Heading = RaceBusB3H;
                         pedDriver3 = veh3.GetPedOnSeat(GTA.VehicleSeat.Driver);
                         if (!Exists(pedDriver3))
                         {
@@ -2042,6 +2077,11 @@ namespace Quaveria
                         return;
                     }
                     GTA.Vehicle veh4 = World.CreateVehicle(BUS4, RacePlayer);
+                    if (!Exists(veh4))
+                    {
+                        return;
+                    }
+                    Game.FadeScreenOut();
                     veh4.Heading = RaceBusBPH;
 
                     Player.Character.Task.WarpIntoVehicle(veh4, GTA.VehicleSeat.Driver);

@@ -704,8 +704,8 @@ namespace Quaveria
                 }
             }
 
-            // CV6 is used here without an Exists or null check, unlike the other vehicle blocks.
-            if (App_On == true && Frenzy_On == true)
+            // Runs only while the player is in a vehicle, since CV6 is used without its own check.
+            if (App_On == true && Frenzy_On == true && Exists(Player.Character.CurrentVehicle))
             {
                 Vehicle CV6 = Player.Character.CurrentVehicle;
                 CV6.HazardLightsOn = true;

@@ -1425,10 +1425,6 @@ namespace Quaveria
                             e.Graphics.DrawText("Stop7: " + World.GetStreetName(BusStop7C), GetResF(0.005f, false), GetResF(0.005f, true), Color.AntiqueWhite);
                             e.Graphics.DrawText("Press E To Let Passengers Enter/Exit", GetResF(L2R, false), GetResF(U2D, true), Color.White);
                         }
-                        else
-                        {
-                            return;
-                        }
 
                     }
                     else if (Player02.DistanceTo(BusStop8C) < 8)
@@ -1845,10 +1841,6 @@ namespace Quaveria
                         e.Graphics.DrawText("End Of Route:  " + World.GetStreetName(EndOfLine), GetResF(0.005f, false), GetResF(0.005f, true), Color.AntiqueWhite);
                         e.Graphics.DrawText("Press E To Exit Vehicle And Get New Driver", GetResF(EndTextX, false), GetResF(EndTextY, true), Color.White);
                     }
-                    else
-                    {
-                        return;
-                    }
                 }
 
                 else if (Route_B == true)
@@ -1860,10 +1852,6 @@ namespace Quaveria
                         e.Graphics.DrawText("End Of Route:  " + World.GetStreetName(EndOfLine), GetResF(0.005f, false), GetResF(0.005f, true), Color.AntiqueWhite);
                         e.Graphics.DrawText("Press E To Exit Vehicle And Get New Driver", GetResF(EndTextX, false), GetResF(EndTextY, true), Color.White);
                     }
-                    else
-                    {
-                        return;
-                    }
                 }
 
                 else if (Route_C == true)
@@ -1874,10 +1862,6 @@ namespace Quaveria
                     {
                         e.Graphics.DrawText("End Of Route:  " + World.GetStreetName(EndOfLine), GetResF(0.005f, false), GetResF(0.005f, true), Color.AntiqueWhite);
                         e.Graphics.DrawText("Press E To Exit Vehicle And Get New Driver", GetResF(EndTextX, false), GetResF(EndTextY, true), Color.White);
-                    }
-                    else
-                    {
-                        return;
                     }
                 }
 
@@ -1892,10 +1876,6 @@ namespace Quaveria
                         e.Graphics.DrawText("End Of Route:  " + World.GetStreetName(NewDriver1), GetResF(0.005f, false), GetResF(0.005f, true), Color.AntiqueWhite);
                         e.Graphics.DrawText("Press E To Exit Vehicle And Get New Driver", GetResF(EndTextX, false), GetResF(EndTextY, true), Color.White);
                     }
-                    else
-                    {
-                        return;
-                    }
                 }
 
                 else if (Route_E == true)
@@ -1908,10 +1888,6 @@ namespace Quaveria
                         // The street name comes from NewDriver, matching the point tested above.
                         e.Graphics.DrawText("End Of Route:  " + World.GetStreetName(NewDriver), GetResF(0.005f, false), GetResF(0.005f, true), Color.AntiqueWhite);
                         e.Graphics.DrawText("Press E To Exit Vehicle And Get New Driver", GetResF(EndTextX, false), GetResF(EndTextY, true), Color.White);
-                    }
-                    else
-                    {
-                        return;
                     }
                 }
             }

@@ -33,7 +33,12 @@ namespace Quaveria
                 {
                     // The depot object is created before the wait so the game has time to spawn
                     // it. Only after the Exists check below is the mod marked on, so a failed
-                    // spawn leaves App_On false and every App_On-gated key inert.
+                    // spawn leaves App_On false and every App_On-gated key inert. A depot from an
+                    // earlier press is removed first, so only one depot marker is ever shown.
+                    if (Exists(obj10) && obj10 != null)
+                    {
+                        obj10.Delete();
+                    }
                     obj10 = World.CreateObject("BM_busstop_SIGN_5", BusStationA1);
                     GTA.Game.DisplayText("Initializing BusMod");
                     Wait(750);

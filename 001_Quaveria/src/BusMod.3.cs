@@ -6,9 +6,9 @@ namespace Quaveria
     {
        /// <summary>
        /// Runs on every key press and does nothing unless the pressed key is EnterBus, the add-on
-       /// is on, Route_A is active and the player is within 15 units of a stop. Stops are tested in
-       /// order and only the first match is handled, so where two stop radii overlap the earlier
-       /// stop wins.
+       /// is on, Route_A is active and the player is within 15 units of a stop whose next riders
+       /// are not already waiting. Stops are tested in order and only the first match is handled,
+       /// so where two stop radii overlap the earlier stop wins.
        /// </summary>
        private void BusStop1_KeyDown(object sender, KeyEventArgs e)
        {
@@ -21,7 +21,7 @@ namespace Quaveria
            	    	{
                    // DistanceTo2D ignores height, so a stop on a bridge or under a road still
                    // matches from the level above or below.
-                   if (PlayerBusCoords.DistanceTo2D(BusStop1) < 15f)
+                   if (PlayerBusCoords.DistanceTo2D(BusStop1) < 15f && !Exists(World.GetClosestPed(Passenger3, 1f)))
                            {
     					    // These riders wait here for the next stop's key press, which finds
     					    // them again by their spawn position. The spawn coordinates in
@@ -57,11 +57,11 @@ namespace Quaveria
                 			// bus.
                 			Vehicle veh1 = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                			// Boarding happens only when every looked-up rider exists. If the
-                			// check fails, no fare is paid and the stop flags stay unchanged, but
-                			// the riders created above have already been spawned, so pressing the
-                			// key again spawns another set.
-                			if (Exists(pass2) && (pass2 != null) && Exists(pass3) && (pass3 != null))
+                			// Boarding happens only when every looked-up rider and the bus exist.
+                			// If the check fails, no fare is paid and the stop flags stay
+                			// unchanged, but the riders created above have already been spawned,
+                			// and while they wait another press here does nothing.
+                			if (Exists(pass2) && (pass2 != null) && Exists(pass3) && (pass3 != null) && Exists(veh1) && (veh1 != null))
                 			{
     			    				if (Exists(veh1) && (veh1 != null))
     			    			    {
@@ -108,7 +108,7 @@ namespace Quaveria
                 			}
     					    
                         }
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop2) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop2) < 15f && !Exists(World.GetClosestPed(Passenger6, 1f)))
                         {
     					    // This stop spawns only one new rider, while the boarding below takes
     					    // the three riders left waiting at BusStop1.
@@ -160,7 +160,7 @@ namespace Quaveria
                 			    stop2 = true;
                 			}
     			 		 }
-                         else if (PlayerBusCoords.DistanceTo2D(BusStop3) < 15f)
+                         else if (PlayerBusCoords.DistanceTo2D(BusStop3) < 15f && !Exists(World.GetClosestPed(Passenger7, 1f)))
                          {
     					    Ped Pass7 = World.CreatePed(Passenger7);
     					    Pass7.Heading = 248.4372f;
@@ -187,7 +187,7 @@ namespace Quaveria
                                 stop3 = true;
                     		}
                 		 }
-                     else if (PlayerBusCoords.DistanceTo2D(BusStop4) < 15f)
+                     else if (PlayerBusCoords.DistanceTo2D(BusStop4) < 15f && !Exists(World.GetClosestPed(Passenger8, 1f)))
                      {
     					    // One rider is spawned here and one is boarded; the count of riders
     					    // spawned at a stop decides how many the next stop looks up.
@@ -214,7 +214,7 @@ namespace Quaveria
                                 stop4 = true;
                 			}
                 	 }
-                     else if (PlayerBusCoords.DistanceTo2D(BusStop5) < 15f)
+                     else if (PlayerBusCoords.DistanceTo2D(BusStop5) < 15f && !Exists(World.GetClosestPed(Passenger9, 1f)))
                      {
     					    // Two riders are spawned here, but only one, from BusStop4, boards at
     					    // this stop.
@@ -248,7 +248,7 @@ namespace Quaveria
                                 stop5 = true;
                 		     }
                 	     }
-                         else if (PlayerBusCoords.DistanceTo2D(BusStop6) < 15f)
+                         else if (PlayerBusCoords.DistanceTo2D(BusStop6) < 15f && !Exists(World.GetClosestPed(Passenger11, 1f)))
                          {
     					    Ped Pass11 = World.CreatePed(Passenger11);
     					    Pass11.Heading = 105.291f;
@@ -284,7 +284,7 @@ namespace Quaveria
                 			    stop6 = true;
                 			}
     			 		 }
-                         else if (PlayerBusCoords.DistanceTo2D(BusStop7) < 15f)
+                         else if (PlayerBusCoords.DistanceTo2D(BusStop7) < 15f && !Exists(World.GetClosestPed(Passenger12, 1f)))
                          {
     					    // Two riders wait here for BusStop8, where they are found at
     					    // Passenger12 and Passenger13.
@@ -317,7 +317,7 @@ namespace Quaveria
                                 stop7 = true;
                 			}
                 		}
-                         else if (PlayerBusCoords.DistanceTo2D(BusStop8) < 15f)
+                         else if (PlayerBusCoords.DistanceTo2D(BusStop8) < 15f && !Exists(World.GetClosestPed(Passenger14, 1f)))
                          {
     					    Ped Pass14 = World.CreatePed(Passenger14);
     					    Pass14.Heading = 279.3424f;
@@ -352,7 +352,7 @@ namespace Quaveria
                 			    stop8 = true;
                 			}
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop9) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop9) < 15f && !Exists(World.GetClosestPed(Passenger15, 1f)))
                         {
     					    // Two riders are spawned here; BusStop10 looks for them at Passenger15
     					    // and Passenger16.
@@ -385,7 +385,7 @@ namespace Quaveria
                                 stop9 = true;
                 			}
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop10) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop10) < 15f && !Exists(World.GetClosestPed(Passenger17, 1f)))
                         {
     					    Ped Pass17 = World.CreatePed(Passenger17);
     					    Pass17.Heading = 306.7177f;
@@ -420,7 +420,7 @@ namespace Quaveria
                 			    stop10 = true;
                 		    }
                 		}
-                         else if (PlayerBusCoords.DistanceTo2D(BusStop11) < 15f)
+                         else if (PlayerBusCoords.DistanceTo2D(BusStop11) < 15f && !Exists(World.GetClosestPed(Passenger18, 1f)))
                          {
     					    // Two riders are spawned here for BusStop12.
     					    Ped Pass18 = World.CreatePed(Passenger18);
@@ -452,7 +452,7 @@ namespace Quaveria
                 			    stop11 = true;
                 		    }
                 	    }
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop12) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop12) < 15f && !Exists(World.GetClosestPed(Passenger20, 1f)))
                         {
     					    Ped Pass20 = World.CreatePed(Passenger20);
     					    Pass20.Heading = 304.6492f;
@@ -488,7 +488,7 @@ namespace Quaveria
                 			    stop12 = true;
                 			}
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop13) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop13) < 15f && !Exists(World.GetClosestPed(Passenger21, 1f)))
                         {
     					    // Two riders wait here for BusStop14.
     					    Ped Pass21 = World.CreatePed(Passenger21);
@@ -521,7 +521,7 @@ namespace Quaveria
                 			    stop13 = true;
                 			}
                 		 }
-                   		 else if (PlayerBusCoords.DistanceTo2D(BusStop14) < 15f)
+                   		 else if (PlayerBusCoords.DistanceTo2D(BusStop14) < 15f && !Exists(World.GetClosestPed(Passenger23, 1f)))
                             {
                                 // No heading is set for these two riders, so they face whatever
                                 // direction the game gives them when spawned.
@@ -564,7 +564,7 @@ namespace Quaveria
         					    
                             }
                             
-                       else if (PlayerBusCoords.DistanceTo2D(BusStop15) < 15f)
+                       else if (PlayerBusCoords.DistanceTo2D(BusStop15) < 15f && !Exists(World.GetClosestPed(Passenger25, 1f)))
                        {
     					    // Only one rider is spawned here, but the two riders from BusStop14
     					    // board.
@@ -601,7 +601,7 @@ namespace Quaveria
                 			     }
                 			     
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop16) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop16) < 15f && !Exists(World.GetClosestPed(Passenger26, 1f)))
                         {
                             // Two riders are spawned here for BusStop17.
                             Ped Pass26 = World.CreatePed(Passenger26);
@@ -633,7 +633,7 @@ namespace Quaveria
                                 stop16 = true;
                             }
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop17) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop17) < 15f && !Exists(World.GetClosestPed(Passenger28, 1f)))
                         {
     					    // This stop boards the two riders from BusStop16.
     					    Ped Pass28 = World.CreatePed(Passenger28);
@@ -669,7 +669,7 @@ namespace Quaveria
                 			     }
                 			     
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop18) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop18) < 15f && !Exists(World.GetClosestPed(Passenger29, 1f)))
                         {
                             // One rider is spawned here for BusStop19.
                             Ped Pass29 = World.CreatePed(Passenger29);
@@ -697,7 +697,7 @@ namespace Quaveria
                             }
                             
                         }
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop19) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop19) < 15f && !Exists(World.GetClosestPed(Passenger30, 1f)))
                         {
     					    // Two riders are spawned here, and BusStop20 looks for them at
     					    // Passenger30 and Passenger31.
@@ -731,7 +731,7 @@ namespace Quaveria
                 			     }
                 			     
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop20) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop20) < 15f && !Exists(World.GetClosestPed(Passenger32, 1f)))
                         {
     					    // These riders get no heading, so they keep the default facing from
     					    // spawning.
@@ -771,7 +771,7 @@ namespace Quaveria
                 			        stop20 = true;
                 			     }
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop21) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop21) < 15f && !Exists(World.GetClosestPed(Passenger34, 1f)))
                         {
     					    // The single rider spawned here is the last passenger; the next stop
     					    // spawns the relief driver instead.
@@ -808,7 +808,7 @@ namespace Quaveria
                 			        stop21 = true;
                 			     }
                 		}
-                        else if (PlayerBusCoords.DistanceTo2D(BusStop22) < 15f)
+                        else if (PlayerBusCoords.DistanceTo2D(BusStop22) < 15f && !Exists(World.GetClosestPed(NewDriver, 1f)))
                         {
     					    // The relief driver is created in the player's relationship group at
     					    // NewDriver. The end-of-line step finds him again by searching 1 unit
@@ -853,12 +853,9 @@ namespace Quaveria
     						// unit of NewDriver. If he has moved, the handover below is skipped
     						// and no wages are paid.
     						Ped pass36 = World.GetClosestPed(NewDriver, 1f);
+    						// The relief driver takes over veh23, the bus found at the player,
+    						// which is the vehicle the handover check below requires.
     						Vehicle veh23 = World.GetClosestVehicle(Player.Character.Position, 0f);
-    						// The vehicle the relief driver will enter is searched within 10 units
-    						// of his spawn point, separately from veh23, which is found at the
-    						// player. The bus must therefore be parked within 10 units of
-    						// NewDriver.
-    						Vehicle veh24 = World.GetClosestVehicle(NewDriver, 10f);
     							
     					    // DriveTask is a field, so each visit to the end of the line replaces
     					    // the previous sequence.
@@ -866,10 +863,10 @@ namespace Quaveria
                 			// The 5000 ms wait gives the player time to leave the driver seat
                 			// before the relief driver tries to enter it.
                 			DriveTask.AddTask.Wait(5000);
-                			DriveTask.AddTask.EnterVehicle(veh24, VehicleSeat.Driver);
+                			DriveTask.AddTask.EnterVehicle(veh23, VehicleSeat.Driver);
                 			// After entering, the relief driver cruises on with the bus; the last
                 			// argument is passed through to CruiseWithVehicle unchanged.
-                			DriveTask.AddTask.CruiseWithVehicle(veh24, speed, true);
+                			DriveTask.AddTask.CruiseWithVehicle(veh23, speed, true);
     							
                 			// The handover needs both the relief driver and a vehicle at the
                 			// player's position. Otherwise nothing happens and the route stays

@@ -4,12 +4,12 @@ namespace Quaveria {
 	public partial class BusMod : Script {
 		/// <summary>
 		/// Starts route B only when the start key is pressed, the app is on and the player is
-		/// within 4 units of bus station B.
+		/// within 4 units of bus station B, and route B is not already running.
 		/// </summary>
 		private void BusStationB_KeyDown(object sender, GTA.KeyEventArgs e) {
 			if (e.Key == StartRoute) {
 				var playerPosition = Player.Character.Position;
-				if (App_On && playerPosition.DistanceTo(BusStationB) < 4f) {
+				if (App_On && playerPosition.DistanceTo(BusStationB) < 4f && !Route_B) {
 					veh = World.GetClosestVehicle(Player.Character.Position, 25f);
 					if (Exists(veh) && veh != null) {
 						Player.Character.Task.EnterVehicle(veh, VehicleSeat.Driver);

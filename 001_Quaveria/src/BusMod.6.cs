@@ -10,7 +10,7 @@ namespace Quaveria
 				
 				Vector3 Player_Position = Player.Character.Position;
 				
-				if(App_On && Player_Position.DistanceTo(BusStationC) < 4.00f){// Starts the route the first time based on the keypress
+				if(App_On && Player_Position.DistanceTo(BusStationC) < 4.00f && !Route_C){// Starts the route the first time based on the keypress
 					veh = World.GetClosestVehicle( Player.Character.Position, 25.00f );
 					if(Exists(veh) && veh!=null) {
 						Player.Character.Task.EnterVehicle(veh, VehicleSeat.Driver);

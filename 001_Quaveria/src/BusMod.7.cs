@@ -7,7 +7,7 @@ namespace Quaveria
     {
         /// <summary>
         /// Key handler that starts route D: it only acts when the start key is pressed, the mod is
-        /// on and the player is within 4 m of the depot.
+        /// on, route D is not already running and the player is within 4 m of the depot.
         /// </summary>
         void BusStationD_KeyDown(object sender, GTA.KeyEventArgs e)
         {
@@ -17,7 +17,7 @@ namespace Quaveria
 
                 Vector3 Player_Pos = Player.Character.Position; // pozycja gracza
 
-                if (App_On)
+                if (App_On && !Route_D)
                 {
                     if (Player_Pos.DistanceTo(BusStationD) < 4.0f)
                     { 

@@ -8,9 +8,9 @@ namespace Quaveria
     public partial class BusMod : Script
     {
         /// <summary>
-        /// Handles the boarding key for route D. The stop is chosen only by the player's distance
-        /// to each stop position, so each press acts on whichever stop the player is near. The
-        /// stopN flags set below are never read here.
+        /// Handles the boarding key for route D. The stop is chosen by the player's distance to
+        /// each stop position, so each press acts on whichever stop the player is near, unless
+        /// that stop's next rider already waits. The stopN flags set below are never read here.
         /// </summary>
         private void BusStop1D_KeyDown(object sender, GTA.KeyEventArgs e)
         {
@@ -23,14 +23,14 @@ namespace Quaveria
                 if (App_On && Route_D)
                 {
                     // The else-if chain tests stops in route order and the first match wins. If
-                    // two stop circles overlap, the earlier stop always takes the press and the
-                    // later one can't be reached from the overlap.
-                    if (pc_location.DistanceTo2D(BusStop1D) < 20)
+                    // two stop circles overlap, the earlier stop takes the press until its next
+                    // rider waits; only then can the later one be reached from the overlap.
+                    if (pc_location.DistanceTo2D(BusStop1D) < 20 && !Exists(World.GetClosestPed(Passenger2D, 1.0f)))
                     {
                         // The next stop's rider is spawned at the start of the branch, before this
                         // stop's rider is checked. The spawn, its blip and the sign happen even
-                        // when boarding below fails, so each press within range adds another rider
-                        // and sign.
+                        // when boarding below fails. While that rider waits, the stop's test above
+                        // fails, so another press adds no second rider or sign.
                         Ped passenger1D = World.CreatePed(Passenger2D);
                         passenger1D.Heading = 248.2300f;
                         Blip p_blip1D = passenger1D.AttachBlip();
@@ -49,13 +49,12 @@ namespace Quaveria
                         // been removed, nobody boards and no fare is paid.
                         Ped c_ped1D = World.GetClosestPed(Passenger1D, 1.0f);
                         // A 0 radius from the player's own position picks the vehicle the player
-                        // is in. A null or missing result only skips the relationship change
-                        // below. EnterVehicle is still called with it.
+                        // is in.
                         Vehicle c_veh1D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        // Fare, seating and the progress flags depend only on the rider being
-                        // found, not on the vehicle.
-                        if (Exists(c_ped1D) && c_ped1D != null)
+                        // Fare, seating and the progress flags depend on the rider and the
+                        // vehicle being found.
+                        if (Exists(c_ped1D) && c_ped1D != null && Exists(c_veh1D) && c_veh1D != null)
                         {
                             if (Exists(c_veh1D) && c_veh1D != null)
                             {
@@ -87,7 +86,7 @@ namespace Quaveria
                             stop1 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop2D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop2D) < 20 && !Exists(World.GetClosestPed(Passenger3D, 1.0f)))
                     {
                         // Two riders are spawned for stop 3 here. Only the first gets a route
                         // blip.
@@ -106,7 +105,7 @@ namespace Quaveria
                         Ped c_ped2D = World.GetClosestPed(Passenger2D, 1.0f);
                         Vehicle c_veh2D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped2D) && c_ped2D != null)
+                        if (Exists(c_ped2D) && c_ped2D != null && Exists(c_veh2D) && c_veh2D != null)
                         {
                             if (Exists(c_veh2D) && c_veh2D != null)
                             {
@@ -125,7 +124,7 @@ namespace Quaveria
                             stop2 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop3D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop3D) < 20 && !Exists(World.GetClosestPed(Passenger5D, 1.0f)))
                     {
                         Ped passenger3D = World.CreatePed(Passenger5D);
                         passenger3D.Heading = 79.67f;
@@ -142,7 +141,7 @@ namespace Quaveria
                         Ped c_ped4D = World.GetClosestPed(Passenger4D, 1.0f);
                         Vehicle c_veh3D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped3D) && c_ped3D != null && Exists(c_ped4D) && c_ped4D != null)
+                        if (Exists(c_ped3D) && c_ped3D != null && Exists(c_ped4D) && c_ped4D != null && Exists(c_veh3D) && c_veh3D != null)
                         {
                             if (Exists(c_veh3D) && c_veh3D != null)
                             {
@@ -174,7 +173,7 @@ namespace Quaveria
                             stop3 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop4D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop4D) < 20 && !Exists(World.GetClosestPed(Passenger6D, 1.0f)))
                     {
                         Ped passenger4D =  World.CreatePed(Passenger6D);
                         passenger4D.Heading = 257.8f;
@@ -194,7 +193,7 @@ namespace Quaveria
                         Ped c_ped4D = World.GetClosestPed(Passenger5D, 1.0f);
                         Vehicle c_veh4D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped4D) && c_ped4D != null)
+                        if (Exists(c_ped4D) && c_ped4D != null && Exists(c_veh4D) && c_veh4D != null)
                         {
                             if (Exists(c_veh4D) && c_veh4D != null)
                             {
@@ -210,7 +209,7 @@ namespace Quaveria
                             stop4 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop5D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop5D) < 20 && !Exists(World.GetClosestPed(Passenger8D, 1.0f)))
                     {
                         Ped passenger5D = World.CreatePed(Passenger8D);
                         passenger5D.Heading = 307.2500f;
@@ -226,7 +225,7 @@ namespace Quaveria
                         Ped c_ped6D = World.GetClosestPed(Passenger7D, 1.0f);
                         Vehicle c_veh5D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped5D) && c_ped5D != null && Exists(c_ped6D) && c_ped6D != null)
+                        if (Exists(c_ped5D) && c_ped5D != null && Exists(c_ped6D) && c_ped6D != null && Exists(c_veh5D) && c_veh5D != null)
                         {
                             if (Exists(c_veh5D) && c_veh5D != null)
                             {
@@ -249,7 +248,7 @@ namespace Quaveria
                             stop5 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop6D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop6D) < 20 && !Exists(World.GetClosestPed(Passenger9D, 1.0f)))
                     {
                         Ped passenger6D = World.CreatePed(Passenger9D);
                         passenger6D.Heading = 296.7400f;
@@ -268,7 +267,7 @@ namespace Quaveria
                         Ped c_ped6D = World.GetClosestPed(Passenger8D, 1.0f);
                         Vehicle c_veh6D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped6D) && c_ped6D != null)
+                        if (Exists(c_ped6D) && c_ped6D != null && Exists(c_veh6D) && c_veh6D != null)
                         {
                             if (Exists(c_veh6D) && c_veh6D != null)
                             {
@@ -284,7 +283,7 @@ namespace Quaveria
                             stop6 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop7D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop7D) < 20 && !Exists(World.GetClosestPed(Passenger11D, 1.0f)))
                     {
                         Ped passenger7D = World.CreatePed(Passenger11D);
                         passenger7D.Heading = 325.2200f;
@@ -298,7 +297,7 @@ namespace Quaveria
                         Ped c_ped8D = World.GetClosestPed(Passenger10D, 1.0f);
                         Vehicle c_veh7D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped7D) && c_ped7D != null && Exists(c_ped8D) && c_ped8D != null)
+                        if (Exists(c_ped7D) && c_ped7D != null && Exists(c_ped8D) && c_ped8D != null && Exists(c_veh7D) && c_veh7D != null)
                         {
                             if (Exists(c_veh7D) && c_veh7D != null)
                             {
@@ -321,7 +320,7 @@ namespace Quaveria
                             stop7 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop8D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop8D) < 20 && !Exists(World.GetClosestPed(Passenger12D, 1.0f)))
                     {
                         Ped passenger8D = World.CreatePed(Passenger12D);
                         passenger8D.Heading = 252.4100f;
@@ -334,7 +333,7 @@ namespace Quaveria
                         Ped c_ped8D = World.GetClosestPed(Passenger11D, 1.0f);
                         Vehicle c_veh8D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped8D) && c_ped8D != null)
+                        if (Exists(c_ped8D) && c_ped8D != null && Exists(c_veh8D) && c_veh8D != null)
                         {
                             if (Exists(c_veh8D) && c_veh8D != null)
                             {
@@ -350,7 +349,7 @@ namespace Quaveria
                             stop8 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop9D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop9D) < 20 && !Exists(World.GetClosestPed(Passenger13D, 1.0f)))
                     {
                         Ped passenger9D = World.CreatePed(Passenger13D);
                         passenger9D.Heading = 171.5200f;
@@ -368,7 +367,7 @@ namespace Quaveria
                         Ped c_ped9D = World.GetClosestPed(Passenger12D, 1.0f);
                         Vehicle c_veh9D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped9D) && c_ped9D != null)
+                        if (Exists(c_ped9D) && c_ped9D != null && Exists(c_veh9D) && c_veh9D != null)
                         {
                             if (Exists(c_veh9D) && c_veh9D != null)
                             {
@@ -384,7 +383,7 @@ namespace Quaveria
                             stop9 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop10D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop10D) < 20 && !Exists(World.GetClosestPed(Passenger15D, 1.0f)))
                     {
                         Ped passenger10D = World.CreatePed(Passenger15D);
                         passenger10D.Heading = 331.9300f;
@@ -398,7 +397,7 @@ namespace Quaveria
                         Ped c_ped11D = World.GetClosestPed(Passenger14D, 1.0f);
                         Vehicle c_veh10D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped10D) && c_ped10D != null && Exists(c_ped11D) && c_ped11D != null)
+                        if (Exists(c_ped10D) && c_ped10D != null && Exists(c_ped11D) && c_ped11D != null && Exists(c_veh10D) && c_veh10D != null)
                         {
                             if (Exists(c_veh10D) && c_veh10D != null)
                             {
@@ -421,7 +420,7 @@ namespace Quaveria
                             stop10 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop11D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop11D) < 20 && !Exists(World.GetClosestPed(Passenger16D, 1.0f)))
                     {
                         Ped passenger11D = World.CreatePed(Passenger16D);
                         passenger11D.Heading = 339.8400f;
@@ -438,7 +437,7 @@ namespace Quaveria
                         Ped c_ped11D = World.GetClosestPed(Passenger15D, 1.0f);
                         Vehicle c_veh11D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped11D) && c_ped11D != null)
+                        if (Exists(c_ped11D) && c_ped11D != null && Exists(c_veh11D) && c_veh11D != null)
                         {
                             if (Exists(c_veh11D) && c_veh11D != null)
                             {
@@ -454,7 +453,7 @@ namespace Quaveria
                             stop11 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop12D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop12D) < 20 && !Exists(World.GetClosestPed(Passenger18D, 1.0f)))
                     {
                         // No sign is created for stop 13. Its sign, if any, does not come from
                         // this handler.
@@ -472,7 +471,7 @@ namespace Quaveria
                         Ped c_ped13D = World.GetClosestPed(Passenger17D, 1.0f);
                         Vehicle c_veh12D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped12D) && c_ped12D != null && Exists(c_ped13D) && c_ped13D != null)
+                        if (Exists(c_ped12D) && c_ped12D != null && Exists(c_ped13D) && c_ped13D != null && Exists(c_veh12D) && c_veh12D != null)
                         {
                             if (Exists(c_veh12D) && c_veh12D != null)
                             {
@@ -495,7 +494,7 @@ namespace Quaveria
                             stop12 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop13D) < 15)
+                    else if (pc_location.DistanceTo2D(BusStop13D) < 15 && !Exists(World.GetClosestPed(Passenger20D, 1.0f)))
                     {
                         Ped passenger13D = World.CreatePed(Passenger20D);
                         passenger13D.Heading = 199.2381f;
@@ -507,7 +506,7 @@ namespace Quaveria
                         Ped c_ped14D = World.GetClosestPed(Passenger19D, 1.0f);
                         Vehicle c_veh13D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped13D) && c_ped13D != null && Exists(c_ped14D) && c_ped14D != null)
+                        if (Exists(c_ped13D) && c_ped13D != null && Exists(c_ped14D) && c_ped14D != null && Exists(c_veh13D) && c_veh13D != null)
                         {
                             if (Exists(c_veh13D) && c_veh13D != null)
                             {
@@ -530,7 +529,7 @@ namespace Quaveria
                             stop13 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop14D) < 15)
+                    else if (pc_location.DistanceTo2D(BusStop14D) < 15 && !Exists(World.GetClosestPed(Passenger21D, 1.0f)))
                     {
                         // Both riders for stop 15 are spawned with the same heading.
                         Ped passenger14D = World.CreatePed(Passenger21D);
@@ -550,7 +549,7 @@ namespace Quaveria
                         Ped c_ped15D = World.GetClosestPed(Passenger20D, 1.0f);
                         Vehicle c_veh15D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped15D) && c_ped15D != null)
+                        if (Exists(c_ped15D) && c_ped15D != null && Exists(c_veh15D) && c_veh15D != null)
                         {
                             if (Exists(c_veh15D) && c_veh15D != null)
                             {
@@ -566,7 +565,7 @@ namespace Quaveria
                             stop14 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop15D) < 15)
+                    else if (pc_location.DistanceTo2D(BusStop15D) < 15 && !Exists(World.GetClosestPed(Passenger23D, 1.0f)))
                     {
                         Ped passenger15D = World.CreatePed(Passenger23D);
                         passenger15D.Heading = 322.03f;
@@ -580,7 +579,7 @@ namespace Quaveria
                         Ped c_ped17D = World.GetClosestPed(Passenger22D, 1.0f);
                         Vehicle c_veh16D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped16D) && c_ped16D != null && Exists(c_ped17D) && c_ped17D != null)
+                        if (Exists(c_ped16D) && c_ped16D != null && Exists(c_ped17D) && c_ped17D != null && Exists(c_veh16D) && c_veh16D != null)
                         {
                             if (Exists(c_veh16D) && c_veh16D != null)
                             {
@@ -603,7 +602,7 @@ namespace Quaveria
                             stop15 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop16D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop16D) < 20 && !Exists(World.GetClosestPed(Passenger24D, 1.0f)))
                     {
                         Ped passenger16D = World.CreatePed(Passenger24D);
                         passenger16D.Heading = 5.121804f;
@@ -615,7 +614,7 @@ namespace Quaveria
                         Ped c_ped18D = World.GetClosestPed(Passenger23D, 1.0f);
                         Vehicle c_veh17D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped18D) && c_ped18D != null)
+                        if (Exists(c_ped18D) && c_ped18D != null && Exists(c_veh17D) && c_veh17D != null)
                         {
                             if (Exists(c_veh17D) && c_veh17D != null)
                             {
@@ -631,7 +630,7 @@ namespace Quaveria
                             stop16 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop17D) < 15)
+                    else if (pc_location.DistanceTo2D(BusStop17D) < 15 && !Exists(World.GetClosestPed(Passenger25D, 1.0f)))
                     {
                         Ped passenger17D = World.CreatePed(Passenger25D);
                         passenger17D.Heading = 84.90347f;
@@ -648,7 +647,7 @@ namespace Quaveria
                         Ped c_ped19D = World.GetClosestPed(Passenger24D, 1.0f);
                         Vehicle c_veh18D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped19D) && c_ped19D != null)
+                        if (Exists(c_ped19D) && c_ped19D != null && Exists(c_veh18D) && c_veh18D != null)
                         {
                             if (Exists(c_veh18D) && c_veh18D != null)
                             {
@@ -664,7 +663,7 @@ namespace Quaveria
                             stop17 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop18D) < 15)
+                    else if (pc_location.DistanceTo2D(BusStop18D) < 15 && !Exists(World.GetClosestPed(Passenger27D, 1.0f)))
                     {
                         Ped passenger18D = World.CreatePed(Passenger27D);
                         passenger18D.Heading = 164.57f;
@@ -681,7 +680,7 @@ namespace Quaveria
                         Ped c_ped21D = World.GetClosestPed(Passenger26D, 1.0f);
                         Vehicle c_veh19D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped20D) && c_ped20D != null && Exists(c_ped21D) && c_ped21D != null)
+                        if (Exists(c_ped20D) && c_ped20D != null && Exists(c_ped21D) && c_ped21D != null && Exists(c_veh19D) && c_veh19D != null)
                         {
                             if (Exists(c_veh19D) && c_veh19D != null)
                             {
@@ -704,7 +703,7 @@ namespace Quaveria
                             stop18 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop19D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop19D) < 20 && !Exists(World.GetClosestPed(Passenger28D, 1.0f)))
                     {
                         Ped passenger19D = World.CreatePed(Passenger28D);
                         passenger19D.Heading = 69.29f;
@@ -717,7 +716,7 @@ namespace Quaveria
                         Ped c_ped22D = World.GetClosestPed(Passenger27D, 1.0f);
                         Vehicle c_veh20D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped22D) && c_ped22D != null)
+                        if (Exists(c_ped22D) && c_ped22D != null && Exists(c_veh20D) && c_veh20D != null)
                         {
                             if (Exists(c_veh20D) && c_veh20D != null)
                             {
@@ -733,7 +732,7 @@ namespace Quaveria
                             stop19 = true;
                         }
                     }
-                    else if (pc_location.DistanceTo2D(BusStop20D) < 20)
+                    else if (pc_location.DistanceTo2D(BusStop20D) < 20 && !Exists(World.GetClosestPed(NewDriver1, 1.0f)))
                     {
                         // The last stop spawns the relief driver instead of a rider. The driver is
                         // placed at NewDriver1 in the player's relationship group, and its blip is
@@ -749,7 +748,7 @@ namespace Quaveria
                         Ped c_ped23D = World.GetClosestPed(Passenger28D, 1.0f);
                         Vehicle c_veh21D = World.GetClosestVehicle(Player.Character.Position, 0f);
 
-                        if (Exists(c_ped23D) && c_ped23D != null)
+                        if (Exists(c_ped23D) && c_ped23D != null && Exists(c_veh21D) && c_veh21D != null)
                         {
                             if (Exists(c_veh21D) && c_veh21D != null)
                             {
@@ -776,14 +775,9 @@ namespace Quaveria
                         // The driver must still be within 1 unit of where it was spawned, or the
                         // handover does not happen.
                         Ped newdriver1D = World.GetClosestPed(NewDriver1, 1.0f);
-                        // This is the vehicle the player is in. It only gates the handover and is
-                        // not given to the driver.
+                        // This is the vehicle the player is in. It gates the handover and is the
+                        // vehicle given to the driver.
                         Vehicle c_veh22D = World.GetClosestVehicle(Player.Character.Position, 0f);
-                        // The driver's vehicle is the one closest to NewDriver1 within 10 units,
-                        // not the player's vehicle. The player is expected to park the bus near
-                        // the driver's spot. If another vehicle is closer, the driver takes that
-                        // one instead.
-                        Vehicle newdriver1D_Veh = World.GetClosestVehicle(NewDriver1, 10f);
 
                         // DriveTask is a field and is replaced on every qualifying press. It is
                         // built before the existence check, so it is also replaced on a press
@@ -793,12 +787,10 @@ namespace Quaveria
                         // The 5000 ms wait gives the player, who leaves the vehicle below, time to
                         // get out before the driver tries to take the driver's seat.
                         DriveTask.AddTask.Wait(5000);
-                        // If no vehicle was found within 10 units, this gets a null vehicle and
-                        // the driver has nothing to enter.
-                        DriveTask.AddTask.EnterVehicle(newdriver1D_Veh, VehicleSeat.Driver);
+                        DriveTask.AddTask.EnterVehicle(c_veh22D, VehicleSeat.Driver);
                         // After entering, the driver cruises away with the vehicle. The true flag
                         // is passed straight to the task.
-                        DriveTask.AddTask.CruiseWithVehicle(newdriver1D_Veh, DriveSpeed, true);
+                        DriveTask.AddTask.CruiseWithVehicle(c_veh22D, DriveSpeed, true);
 
                         // Handover needs the driver to be found and the player to be in a vehicle.
                         // Otherwise wages are not paid and the route stays active, so the player

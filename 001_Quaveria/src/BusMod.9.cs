@@ -7,7 +7,7 @@ namespace Quaveria
 //Station E
 void BusStationE_KeyDown(object sender, GTA.KeyEventArgs e)   
 {if (e.Key == StartRoute)
-   {if(App_On==true)if(Player.Character.Position.DistanceTo(BusStationE)<4)
+   {if(App_On==true&&!Route_E)if(Player.Character.Position.DistanceTo(BusStationE)<4)
       {//Getting into bus
        // Any vehicle within 25 units is taken, not only a bus; when none is found the player stays
        // outside, but the passengers, sign and route flags are still set up.

@@ -27,10 +27,11 @@ namespace Quaveria
                 {
                     #region Board Stop1
                     // The stops form an else-if chain on a 15-unit 2D radius. Only the first stop
-                    // in this order whose radius holds the player is handled per press, so two
-                    // stops placed closer than 30 units apart would let the earlier one shadow the
-                    // later one.
-                    if (posn.DistanceTo2D(BusStop1C) < 15)
+                    // in this order whose radius holds the player, and whose next rider is not
+                    // already waiting, is handled per press, so two stops placed closer than 30
+                    // units apart would let the earlier one shadow the later one until it is
+                    // served.
+                    if (posn.DistanceTo2D(BusStop1C) < 15 && !Exists(World.GetClosestPed(Passenger3C, 1)))
                     {
                         // The rider who waits at this stop is created at the Passenger3C position.
                         // The next stop finds that rider again by searching within 1 unit of the
@@ -97,7 +98,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop2
-                    if (posn.DistanceTo2D(BusStop2C) < 15)
+                    if (posn.DistanceTo2D(BusStop2C) < 15 && !Exists(World.GetClosestPed(Passenger4C, 1)))
                     {
                         // This stop creates two riders, and both are picked up together at the
                         // next stop.
@@ -135,7 +136,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop3
-                    if (posn.DistanceTo2D(BusStop3C) < 15)
+                    if (posn.DistanceTo2D(BusStop3C) < 15 && !Exists(World.GetClosestPed(Passenger6C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger6C);
                         PedInst.Heading = 259.0167f;
@@ -174,7 +175,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop4
-                    if (posn.DistanceTo2D(BusStop4C) < 15)
+                    if (posn.DistanceTo2D(BusStop4C) < 15 && !Exists(World.GetClosestPed(Passenger7C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger7C);
                         PedInst.Heading = 220.4539f;
@@ -202,7 +203,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop5
-                    if (posn.DistanceTo2D(BusStop5C) < 15)
+                    if (posn.DistanceTo2D(BusStop5C) < 15 && !Exists(World.GetClosestPed(Passenger8C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger8C);
                         PedInst.Heading = 138.8355f;
@@ -235,7 +236,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop6
-                    if (posn.DistanceTo2D(BusStop6C) < 15)
+                    if (posn.DistanceTo2D(BusStop6C) < 15 && !Exists(World.GetClosestPed(Passenger10C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger10C);
                         PedInst.Heading = 325.9514f;
@@ -282,7 +283,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop7
-                    if (posn.DistanceTo2D(BusStop7C) < 15)
+                    if (posn.DistanceTo2D(BusStop7C) < 15 && !Exists(World.GetClosestPed(Passenger12C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger12C);
                         PedInst.Heading = 160.4399f;
@@ -319,7 +320,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop8
-                    if (posn.DistanceTo2D(BusStop8C) < 15)
+                    if (posn.DistanceTo2D(BusStop8C) < 15 && !Exists(World.GetClosestPed(Passenger13C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger13C);
                         PedInst.Heading = 132.8339f;
@@ -351,7 +352,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop9
-                    if (posn.DistanceTo2D(BusStop9C) < 15)
+                    if (posn.DistanceTo2D(BusStop9C) < 15 && !Exists(World.GetClosestPed(Passenger14C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger14C);
                         PedInst.Heading = 151.3709f;
@@ -385,7 +386,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop10
-                    if (posn.DistanceTo2D(BusStop10C) < 15)
+                    if (posn.DistanceTo2D(BusStop10C) < 15 && !Exists(World.GetClosestPed(Passenger16C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger16C);
                         PedInst.Heading = 135.5858f;
@@ -422,7 +423,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop11
-                    if (posn.DistanceTo2D(BusStop11C) < 15)
+                    if (posn.DistanceTo2D(BusStop11C) < 15 && !Exists(World.GetClosestPed(Passenger17C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger17C);
                         PedInst.Heading = 146.8103f;
@@ -455,7 +456,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop12
-                    if (posn.DistanceTo2D(BusStop12C) < 15)
+                    if (posn.DistanceTo2D(BusStop12C) < 15 && !Exists(World.GetClosestPed(Passenger19C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger19C);
                         PedInst.Heading = 44.39684f;
@@ -492,7 +493,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop13
-                    if (posn.DistanceTo2D(BusStop13C) < 15)
+                    if (posn.DistanceTo2D(BusStop13C) < 15 && !Exists(World.GetClosestPed(Passenger20C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger20C);
                         PedInst.Heading = 291.0166f;
@@ -520,7 +521,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop14
-                    if (posn.DistanceTo2D(BusStop14C) < 15)
+                    if (posn.DistanceTo2D(BusStop14C) < 15 && !Exists(World.GetClosestPed(Passenger21C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger21C);
                         PedInst.Heading = 263.0031f;
@@ -553,7 +554,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop15
-                    if (posn.DistanceTo2D(BusStop15C) < 15)
+                    if (posn.DistanceTo2D(BusStop15C) < 15 && !Exists(World.GetClosestPed(Passenger23C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger23C);
                         PedInst.Heading = 313.5709f;
@@ -590,7 +591,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop16
-                    if (posn.DistanceTo2D(BusStop16C) < 15)
+                    if (posn.DistanceTo2D(BusStop16C) < 15 && !Exists(World.GetClosestPed(Passenger24C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger24C);
                         PedInst.Heading = 67.52441f;
@@ -618,7 +619,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop17
-                    if (posn.DistanceTo2D(BusStop17C) < 15)
+                    if (posn.DistanceTo2D(BusStop17C) < 15 && !Exists(World.GetClosestPed(Passenger25C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger25C);
                         PedInst.Heading = 299.1469f;
@@ -654,7 +655,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop18
-                    if (posn.DistanceTo2D(BusStop18C) < 15)
+                    if (posn.DistanceTo2D(BusStop18C) < 15 && !Exists(World.GetClosestPed(Passenger27C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger27C);
                         PedInst.Heading = 218.6717f;
@@ -694,7 +695,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop19
-                    if (posn.DistanceTo2D(BusStop19C) < 15)
+                    if (posn.DistanceTo2D(BusStop19C) < 15 && !Exists(World.GetClosestPed(Passenger28C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger28C);
                         PedInst.Heading = 82.83163f;
@@ -725,7 +726,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop20
-                    if (posn.DistanceTo2D(BusStop20C) < 15)
+                    if (posn.DistanceTo2D(BusStop20C) < 15 && !Exists(World.GetClosestPed(Passenger29C, 1)))
                     {
                         Ped PedInst = World.CreatePed(Passenger29C);
                         PedInst.Heading = 131.69f;
@@ -753,7 +754,7 @@ namespace Quaveria
                     }
                     else
                     #region Board Stop21
-                    if (posn.DistanceTo2D(BusStop21C) < 15)
+                    if (posn.DistanceTo2D(BusStop21C) < 15 && !Exists(World.GetClosestPed(NewDriver, 1)))
                     {
                         // Instead of a rider, this stop creates the relief driver at the NewDriver
                         // position in the player's relationship group. The end-of-line branch
@@ -802,26 +803,21 @@ namespace Quaveria
                             // has moved more than 1 unit away, the handover does not happen and no
                             // wages are paid.
                             Ped Ped30Clone = World.GetClosestPed(NewDriver, 1);
-                            // This vehicle is used only to confirm that a vehicle sits at the
-                            // player's position. The driver is sent to DriveTo2, which may be a
-                            // different vehicle.
+                            // The vehicle at the player's position is the bus the relief driver
+                            // is sent to.
                             Vehicle DriveTo1 = World.GetClosestVehicle(Player.Character.Position, 0);
-                            // The relief driver is sent to the vehicle closest to its own waiting
-                            // spot, within 10 units. This assumes the bus has been parked near
-                            // that spot.
-                            Vehicle DriveTo2 = World.GetClosestVehicle(NewDriver, 10);
                             // The sequence is built before the existence check, and DriveTask is
                             // assigned even if the handover then fails.
                             DriveTask = new TaskSequence();
                             // The 5000 ms wait gives the player time to leave the bus before the
                             // driver gets in.
                             DriveTask.AddTask.Wait(5000); // 5 seconds
-                            DriveTask.AddTask.EnterVehicle(DriveTo2, VehicleSeat.Driver);
+                            DriveTask.AddTask.EnterVehicle(DriveTo1, VehicleSeat.Driver);
                             // After taking the driver's seat, the relief driver drives off with
                             // the bus at Speeder, which is 10.
-                            DriveTask.AddTask.CruiseWithVehicle(DriveTo2, Speeder, true);
-                            // DriveTo2 is not checked here. Only the driver and the vehicle at the
-                            // player's position have to exist.
+                            DriveTask.AddTask.CruiseWithVehicle(DriveTo1, Speeder, true);
+                            // Only the driver and the vehicle at the player's position have to
+                            // exist.
                             if (Exists(Ped30Clone) && Ped30Clone != null && Exists(DriveTo1) && DriveTo1 != null)
                             {
                                 Ped30Clone.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);

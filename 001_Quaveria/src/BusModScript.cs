@@ -197,10 +197,11 @@ namespace Quaveria
             {
                 Vehicle playerVeh = base.Player.Character.CurrentVehicle;
 
-                if (App_On && Exists(playerVeh) && playerVeh != null)
+                if (App_On && (customCam.isActive || Exists(playerVeh) && playerVeh != null))
                 {
                     // The same key switches the camera on and off; the character is hidden while
-                    // the camera is on and shown again when it is turned off.
+                    // the camera is on and shown again when it is turned off. Only switching it on
+                    // needs a vehicle.
                     if (customCam.isActive)
                     {
                         customCam.Deactivate();
@@ -427,8 +428,8 @@ namespace Quaveria
             {
                 Vector3 time = base.Player.Character.Position;
 
-                // A route can only start within 4 units of BusStationA.
-                if (App_On && time.DistanceTo(BusStationA) < 4f)
+                // A route can only start within 4 units of BusStationA, and not again while it runs.
+                if (App_On && time.DistanceTo(BusStationA) < 4f && !Route_A)
                 {
                     // The closest vehicle within 25 units is taken as the route bus; if none is
                     // found, the route still starts with the player on foot.

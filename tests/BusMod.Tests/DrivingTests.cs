@@ -30,6 +30,9 @@ namespace BusMod.Tests
 			Assert.DoesNotContain(" hazard", game.Status());
 			game.Do("speed 15", "event building", "tick");
 			Assert.Equal(2000, game.Money());
+			Session onFoot = new Session();
+			onFoot.Do("key PageUp", "key Left", "key End", "speed 15", "tick");
+			Assert.DoesNotContain(onFoot.Do("put 1 5 5 0", "event hitped", "tick"), line => line.StartsWith("error:"));
 		}
 
 		[Fact]

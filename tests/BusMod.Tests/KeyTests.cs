@@ -15,6 +15,8 @@ namespace BusMod.Tests
 			Assert.Contains("radar off", game.Status());
 			Assert.DoesNotContain("draw: Turn AppOn = PageUp.", game.Do("key Tab", "frame"));
 			Assert.Contains("radar on", game.Status());
+			game.Do("goto 1003.08 280.18 31", "key Left", "key B", "goto 1500 500 31");
+			Assert.Contains("draw: Turn AppOn = PageUp.", game.Do("key Tab", "frame"));
 		}
 
 		[Fact]

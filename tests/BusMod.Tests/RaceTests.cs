@@ -52,6 +52,19 @@ namespace BusMod.Tests
 			Assert.Contains("text: You Are The WINNER!!!! $5000 PrizeMoney Awarded", game.Do("tick"));
 		}
 
+		/// <summary>A race driver, rival bus or player's bus the game can't make abandons the race.</summary>
+		[Fact]
+		public void ARaceThatCannotBeSetUpLeavesTheScreenLit()
+		{
+			foreach (string model in new[] { "RaceDriver", "BUS1", "BUS4" })
+			{
+				Session game = new Session(Session.Ini("[MODELS]", model + "="));
+				string[] said = game.Do("key PageUp", "key Decimal", "key NumPad1");
+				Assert.DoesNotContain(said, line => line.StartsWith("error:") || line.Contains("GO GO GO"));
+				Assert.DoesNotContain("screen dark", game.Status());
+			}
+		}
+
 		[Fact]
 		public void RaceKeyWithRaceKeysOffDoesNothing()
 		{

@@ -32,6 +32,7 @@ namespace BusMod.Tests
 			game.Do("goto " + end, "tick", "key E");
 			Assert.DoesNotContain(game.Near(100000), line => line.ToUpper().Contains("OBJECT BM_BUSSTOP_SIGN_5") && !line.StartsWith("near: 2 "));
 			Assert.Contains("vehicle none", game.Status());
+			Assert.Contains(game.Near(30), line => line.Contains(" tasks Wait 5000; EnterVehicle 3 Driver; Cruise 3 10"));
 			Assert.Equal(riders * 15 + 500, game.Money());
 			Assert.DoesNotContain("draw: Route " + route + " Enabled", game.Do("frame"));
 			// The flags are cleared, so the route starts again.
@@ -39,8 +40,9 @@ namespace BusMod.Tests
 			Assert.Contains("draw: Route " + route + " Enabled", game.Do("frame"));
 		}
 
+		/// <summary>The bus is left 12 units short of the end, more than 10 from the relief driver.</summary>
 		[Fact]
-		public void RouteA() { Drive("A", "1003.08 280.18 31", EndOfLine, 34, true); }
+		public void RouteA() { Drive("A", "1003.08 280.18 31", "1096.53 255.50 31.25", 34, true); }
 
 		[Fact]
 		public void RouteB() { Drive("B", "1010.10 290.86 31", EndOfLine, 28, false); }
@@ -64,6 +66,21 @@ namespace BusMod.Tests
 			Assert.Contains(game.Near(5), line => line.Contains("object CJ_arrow"));
 			game.Do("goto 1190.39 190.93 31.98", "tick", "goto 1003.08 280.18 31");
 			Assert.DoesNotContain(game.Near(5), line => line.Contains("object CJ_arrow"));
+		}
+
+		[Fact]
+		public void RepeatedPressesStartAndServeAStopOnceAndOnFootNobodyBoards()
+		{
+			Session game = new Session();
+			game.Do("key PageUp", "goto 1010.10 290.86 31", "key Left", "key B", "key B", "goto 972.71 -144.38 24.09");
+			Assert.Single(game.Near(2), line => line.Contains(" ped PED "));
+			game.Do("key E", "key E", "goto 88.8 -401.4 14.77");
+			Assert.Equal(2, game.Near(5).Count(line => line.Contains(" ped PED ") && !line.Contains(" seat ")));
+			Assert.Equal(15, game.Money());
+			Session onFoot = new Session();
+			onFoot.Do("key PageUp", "goto 1003.08 280.18 31", "key B", "goto 1190.39 190.93 31.98");
+			Assert.DoesNotContain(onFoot.Do("key E"), line => line.StartsWith("error:"));
+			Assert.Equal(0, onFoot.Money());
 		}
 
 		[Fact]
