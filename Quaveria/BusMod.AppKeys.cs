@@ -35,21 +35,21 @@ namespace Quaveria
                     // it. Only after the Exists check below is the mod marked on, so a failed
                     // spawn leaves App_On false and every App_On-gated key inert. A depot from an
                     // earlier press is removed first, so only one depot marker is ever shown.
-                    if (Exists(obj10) && obj10 != null)
+                    if (Exists(objDepot) && objDepot != null)
                     {
-                        obj10.Delete();
+                        objDepot.Delete();
                     }
-                    obj10 = World.CreateObject("BM_busstop_SIGN_5", BusStationA1);
+                    objDepot = World.CreateObject("BM_busstop_SIGN_5", BusStationA1);
                     GTA.Game.DisplayText("Initializing BusMod");
                     Wait(750);
                     // App_On, ModText1 and ModText2 are set only here, so they become true
                     // together only when the depot object exists.
-                    if (Exists(obj10) && obj10 != null)
+                    if (Exists(objDepot) && objDepot != null)
                     {
                     // The object is hidden, so it only carries the blip. The map shows the depot
                     // marker without a visible sign in the world.
-                    obj10.Visible = false;
-                    Blip blip = obj10.AttachBlip();
+                    objDepot.Visible = false;
+                    Blip blip = objDepot.AttachBlip();
                     blip.Icon = BlipIcon.TransportBusStop;
                     blip.Name = "Broker Bus Depot";
                     GTA.Game.DisplayText("BusMod Enabled", 7500);
@@ -59,7 +59,7 @@ namespace Quaveria
                     }
 
                     // The arrows, the teleport and the buses depend only on their own flags and on
-                    // the player existing, not on obj10. They run even when the depot object
+                    // the player existing, not on objDepot. They run even when the depot object
                     // failed to spawn.
                     if (IconHelp)
                     {
@@ -137,12 +137,12 @@ namespace Quaveria
             {
                 // The mod can be switched off only while the depot object still exists. Without
                 // it, the flags stay as they are and no message is shown.
-                if (Exists(Player.Character) && Exists(obj10) && obj10 != null)
+                if (Exists(Player.Character) && Exists(objDepot) && objDepot != null)
                 {
                     // Deleting the object is what removes the depot marker it carried. No other
                     // entities from the switch-on, such as the arrows or the buses, are removed
                     // here.
-                    obj10.Delete();
+                    objDepot.Delete();
                     GTA.Game.DisplayText("BusMod Disabled", 5000);
                     App_On = false;
                     ModText1 = false;

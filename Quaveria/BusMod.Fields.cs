@@ -9,7 +9,7 @@ namespace Quaveria
     public partial class BusMod : Script
     {
         //Objects
-        Object obj10;
+        Object objDepot;
         /// <summary>
         /// Each of these references stays null until assigned, so any use before then must check
         /// for null or risk a NullReferenceException.
@@ -70,9 +70,9 @@ namespace Quaveria
         Ped ped;
         Vehicle veh;
 
-        Vector3 V1;
-        Vector3 V2;
-        Vector3 V3;
+        Vector3 CamOffset;
+        Vector3 CamRotation;
+        Vector3 CamPosition;
 
         Bone Nbone;
 

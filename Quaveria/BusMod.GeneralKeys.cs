@@ -212,15 +212,14 @@ namespace Quaveria
                     else
                     {
                         Nbone = Bone.Head;
-                        // V1 is the offset of the hidden object from the vehicle, and V2 is a zero
-                        // rotation. V3 only gives its position at creation time, before it is
-                        // attached.
-                        V1 = new Vector3(-0.78F, 4.410004F, 0.95F);
-                        V2 = new Vector3(0, 0, 0);
-                        V3 = base.Player.Character.GetBonePosition(Nbone);
-                        objCam = World.CreateObject("CJ_COK_LIGHT", V3);
+                        // CamPosition only gives the hidden object's position at creation time,
+                        // before it is attached.
+                        CamOffset = new Vector3(-0.78F, 4.410004F, 0.95F);
+                        CamRotation = new Vector3(0, 0, 0);
+                        CamPosition = base.Player.Character.GetBonePosition(Nbone);
+                        objCam = World.CreateObject("CJ_COK_LIGHT", CamPosition);
                         objCam.Visible = false;
-                        objCam.AttachToVehicle(playerVeh, V1, V2);
+                        objCam.AttachToVehicle(playerVeh, CamOffset, CamRotation);
                         // The object is released to the game right after being attached, though
                         // the camera stays bound to it.
                         objCam.NoLongerNeeded();
@@ -426,10 +425,10 @@ namespace Quaveria
         {
             if (e.Key == StartRoute)
             {
-                Vector3 time = base.Player.Character.Position;
+                Vector3 playerPosition = base.Player.Character.Position;
 
                 // A route can only start within 4 units of BusStationA, and not again while it runs.
-                if (App_On && time.DistanceTo(BusStationA) < 4f && !Route_A)
+                if (App_On && playerPosition.DistanceTo(BusStationA) < 4f && !Route_A)
                 {
                     // The closest vehicle within 25 units is taken as the route bus; if none is
                     // found, the route still starts with the player on foot.

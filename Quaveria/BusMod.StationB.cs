@@ -17,14 +17,14 @@ namespace Quaveria {
 
 					// Path nodes are loaded before the passenger's blip gets an active route.
 					Game.LoadAllPathNodes = true;
-					Ped waypoint1 = World.CreatePed(Passenger1B);
-					waypoint1.Heading = 335.9583f;
-					Blip ped_blip = waypoint1.AttachBlip();
+					Ped passenger1 = World.CreatePed(Passenger1B);
+					passenger1.Heading = 335.9583f;
+					Blip ped_blip = passenger1.AttachBlip();
 					ped_blip.Name = "Passenger";
 					ped_blip.RouteActive = true;
 
 					// Keeps the passenger from reacting to world events while waiting.
-					waypoint1.BlockPermanentEvents = true;
+					passenger1.BlockPermanentEvents = true;
 
 					// Set flags
 					Route_B = true;

@@ -20,26 +20,26 @@ namespace Quaveria
 					// passenger can be plotted.
 					Game.LoadAllPathNodes=true;
 						
-					Ped LefTBus_ = World.CreatePed(Passenger1C);
-					LefTBus_.Heading = (float)107.4233;
+					Ped passenger1 = World.CreatePed(Passenger1C);
+					passenger1.Heading = (float)107.4233;
 					
-					Blip Passenger_1 = LefTBus_.AttachBlip();
-					Passenger_1.Name = "Passenger";
+					Blip blip1 = passenger1.AttachBlip();
+					blip1.Name = "Passenger";
 					// Only the first passenger's marker shows the route; the second marker is only
 					// a plain marker.
-					Passenger_1.RouteActive = true;
+					blip1.RouteActive = true;
 					
 					// Blocking permanent events keeps the passenger waiting rather than reacting
 					// to events around it.
-					LefTBus_.BlockPermanentEvents = true;
+					passenger1.BlockPermanentEvents = true;
 					
-					Ped RiGHtBus_ = World.CreatePed(Passenger2C);
-					RiGHtBus_.Heading = (float)75.34761;
+					Ped passenger2 = World.CreatePed(Passenger2C);
+					passenger2.Heading = (float)75.34761;
 					
-					Blip Passenger_2 = RiGHtBus_.AttachBlip();
-					Passenger_2.Name = "Passenger";
+					Blip blip2 = passenger2.AttachBlip();
+					blip2.Name = "Passenger";
 					
-					RiGHtBus_.BlockPermanentEvents = true;
+					passenger2.BlockPermanentEvents = true;
 					
 					Route_C = true;
 					Route_On = true;

@@ -23,13 +23,13 @@ namespace Quaveria
             Vector3 A1 = new Vector3(RaceBusAPX, RaceBusAPY, RaceBusAPZ);
 
             //CHECK RACETRACK FINISHLINE COORDINATES
-            Vector3 V1 = new Vector3(FinishAX, FinishAY, FinishAZ);
+            Vector3 FinishA = new Vector3(FinishAX, FinishAY, FinishAZ);
 
             //CHECK RACETRACK STARTLINE COORDINATES
             Vector3 A2 = new Vector3(RaceBusBPX, RaceBusBPY, RaceBusBPZ);
 
             //CHECK RACETRACK FINISHLINE COORDINATES
-            Vector3 V2 = new Vector3(FinishBX, FinishBY, FinishBZ);
+            Vector3 FinishB = new Vector3(FinishBX, FinishBY, FinishBZ);
 
             /*====================== BUS STOP SIGNS DELETE ===================*/
 
@@ -1133,7 +1133,7 @@ namespace Quaveria
                 {
                     // Race 9 uses the finish built from FinishAX, FinishAY and FinishAZ. A1 and
                     // A2, built at the top of the method, are not read here.
-                    if (PlayerCoords.DistanceTo(V1) < 10)
+                    if (PlayerCoords.DistanceTo(FinishA) < 10)
                     {
                         Game.DisplayText("You Are The WINNER!!!! $5000 PrizeMoney Awarded", 5000);
                         Player.Money += RaceReward;
@@ -1145,7 +1145,7 @@ namespace Quaveria
                         }
                     }
 
-                    else if (veh1.Position.DistanceTo(V1) < 10)
+                    else if (veh1.Position.DistanceTo(FinishA) < 10)
                     {
                         Game.DisplayText("Bus1 Wins!!! Unlucky You Lost This Time", 5000);
                         if (Exists(obj) == true && obj != null)
@@ -1156,7 +1156,7 @@ namespace Quaveria
                         }
                     }
 
-                    else if (veh2.Position.DistanceTo(V1) < 10)
+                    else if (veh2.Position.DistanceTo(FinishA) < 10)
                     {
                         Game.DisplayText("Bus2 Wins!!! Unlucky You Lost This Time", 5000);
                         if (Exists(obj) == true && obj != null)
@@ -1167,7 +1167,7 @@ namespace Quaveria
                         }
                     }
 
-                    else if (veh3.Position.DistanceTo(V1) < 10)
+                    else if (veh3.Position.DistanceTo(FinishA) < 10)
                     {
                         Game.DisplayText("Bus3 Wins!!! Unlucky You Lost This Time", 5000);
                         if (Exists(obj) == true && obj != null)
@@ -1182,7 +1182,7 @@ namespace Quaveria
                 else if (Race10_On == true)
                 {
                     // Race 10 uses the finish built from FinishBX, FinishBY and FinishBZ.
-                    if (PlayerCoords.DistanceTo(V2) < 10)
+                    if (PlayerCoords.DistanceTo(FinishB) < 10)
                     {
                         Game.DisplayText("You Are The WINNER!!!! $5000 PrizeMoney Awarded", 5000);
                         Player.Money += RaceReward;
@@ -1194,7 +1194,7 @@ namespace Quaveria
                         }
                     }
 
-                    else if (veh1.Position.DistanceTo(V2) < 10)
+                    else if (veh1.Position.DistanceTo(FinishB) < 10)
                     {
                         Game.DisplayText("Bus1 Wins!!! Unlucky You Lost This Time", 5000);
                         if (Exists(obj) == true && obj != null)
@@ -1205,7 +1205,7 @@ namespace Quaveria
                         }
                     }
 
-                    else if (veh2.Position.DistanceTo(V2) < 10)
+                    else if (veh2.Position.DistanceTo(FinishB) < 10)
                     {
                         Game.DisplayText("Bus2 Wins!!! Unlucky You Lost This Time", 5000);
                         if (Exists(obj) == true && obj != null)
@@ -1216,7 +1216,7 @@ namespace Quaveria
                         }
                     }
 
-                    else if (veh3.Position.DistanceTo(V2) < 10)
+                    else if (veh3.Position.DistanceTo(FinishB) < 10)
                     {
                         Game.DisplayText("Bus3 Wins!!! Unlucky You Lost This Time", 5000);
                         if (Exists(obj) == true && obj != null)
