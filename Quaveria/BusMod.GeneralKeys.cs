@@ -25,7 +25,7 @@ namespace Quaveria
 
         private void General_KeyDown(object sender, GTA.KeyEventArgs e)
         {
-            if (e.Key == this.Position)
+            if (e.Key == Position)
             {
                 if (App_On)
                 {
@@ -39,7 +39,7 @@ namespace Quaveria
                     }
                 }
             }
-            else if (e.Key == this.TrafficOff)
+            else if (e.Key == TrafficOff)
             {
                 if (App_On)
                 {
@@ -47,7 +47,7 @@ namespace Quaveria
                     Game.DisplayText("Traffic Off");
                 }
             }
-            else if (e.Key == this.TrafficOn)
+            else if (e.Key == TrafficOn)
             {
                 if (App_On)
                 {
@@ -55,7 +55,7 @@ namespace Quaveria
                     Game.DisplayText("Traffic On");
                 }
             }
-            else if (e.Key == this.SpawnBus)
+            else if (e.Key == SpawnBus)
             {
                 if (App_On)
                 {
@@ -63,39 +63,39 @@ namespace Quaveria
                     // heading, then the character is warped into the driver's seat. NoLongerNeeded
                     // hands the bus back to the game, so it may be cleaned up once the player
                     // leaves it.
-                    if (Exists(base.Player.Character))
+                    if (Exists(Player.Character))
                     {
-                        Vector3 characterPos = base.Player.Character.Position;
-                        float characterHeading = base.Player.Character.Heading;
+                        Vector3 characterPos = Player.Character.Position;
+                        float characterHeading = Player.Character.Heading;
 
                         Vehicle busVehicle = World.CreateVehicle("BUS", characterPos);
                         busVehicle.Heading = characterHeading;
-                        base.Player.Character.Task.WarpIntoVehicle(busVehicle, VehicleSeat.Driver);
+                        Player.Character.Task.WarpIntoVehicle(busVehicle, VehicleSeat.Driver);
                         busVehicle.NoLongerNeeded();
                     }
                 }
             }
-            else if (e.Key == this.Teleport)
+            else if (e.Key == Teleport)
             {
                 if (App_On)
                 {
-                    if (Exists(base.Player.Character))
+                    if (Exists(Player.Character))
                     {
                         // Load the area around the depot while the screen is black, before the
                         // player is moved there.
                         Game.FadeScreenOut(1000, true);
                         World.LoadEnvironmentNow(BusStationA);
-                        base.Player.Character.Position = BusStationA;
+                        Player.Character.Position = BusStationA;
                         Game.FadeScreenIn(1000);
                     }
                 }
             }
-            else if (e.Key == this.Repair)
+            else if (e.Key == Repair)
             {
                 // Read before the App_On check, so the player's character is used even while the
                 // add-on is off.
-                Vector3 playerPos = base.Player.Character.Position;
-                Vehicle playerVeh = base.Player.Character.CurrentVehicle;
+                Vector3 playerPos = Player.Character.Position;
+                Vehicle playerVeh = Player.Character.CurrentVehicle;
 
                 if (App_On)
                 {
@@ -110,9 +110,9 @@ namespace Quaveria
                     }
                 }
             }
-            else if (e.Key == this.BusBomb)
+            else if (e.Key == BusBomb)
             {
-                Vehicle playerVeh = base.Player.Character.CurrentVehicle;
+                Vehicle playerVeh = Player.Character.CurrentVehicle;
 
                 if (App_On && Exists(playerVeh) && playerVeh != null)
                 {
@@ -120,9 +120,9 @@ namespace Quaveria
                     Game.DisplayText("Speed-Bomb Activated! - Bomb Will Arm At 50mph");
                 }
             }
-            else if (e.Key == this.BusFrenzy)
+            else if (e.Key == BusFrenzy)
             {
-                Vehicle playerVeh = base.Player.Character.CurrentVehicle;
+                Vehicle playerVeh = Player.Character.CurrentVehicle;
 
                 if (App_On && Exists(playerVeh) && playerVeh != null)
                 {
@@ -130,12 +130,12 @@ namespace Quaveria
                     Game.DisplayText("Kill Frenzy Primed");
                 }
             }
-            else if (e.Key == this.Banter)
+            else if (e.Key == Banter)
             {
-                if (App_On && Exists(base.Player.Character))
+                if (App_On && Exists(Player.Character))
                 {
-                    base.Player.Character.SayAmbientSpeech("BUMP");
-                    ped = World.GetClosestPed(base.Player.Character.Position, 10f);
+                    Player.Character.SayAmbientSpeech("BUMP");
+                    ped = World.GetClosestPed(Player.Character.Position, 10f);
                     // Wait stalls this script's thread for 3 seconds, so ped answers about three
                     // seconds after the player speaks.
                     Wait(3000);
@@ -145,9 +145,9 @@ namespace Quaveria
                     }
                 }
             }
-            else if (e.Key == this.ChangeSkin)
+            else if (e.Key == ChangeSkin)
             {
-                Vector3 playerPosition = base.Player.Character.Position;
+                Vector3 playerPosition = Player.Character.Position;
 
                 if (App_On && playerPosition.DistanceTo2D(ChangingRoom) < 5f)
                 {
@@ -156,28 +156,28 @@ namespace Quaveria
                     // target, its skin is copied.
                     Game.FadeScreenOut(3000);
 
-                    Ped targetedPed = base.Player.GetTargetedPed();
+                    Ped targetedPed = Player.GetTargetedPed();
 
                     if (targetedPed == null)
                     {
-                        if (base.Player.Model != "PLAYER")
+                        if (Player.Model != "PLAYER")
                         {
-                            base.Player.Skin.Template = SavedSkin;
+                            Player.Skin.Template = SavedSkin;
                         }
                         else
                         {
-                            base.Player.Model = BusDriver;
+                            Player.Model = BusDriver;
                         }
                     }
                     else
                     {
-                        base.Player.Skin.Template = targetedPed.Skin;
+                        Player.Skin.Template = targetedPed.Skin;
                     }
 
                     Game.FadeScreenIn(2000);
                 }
             }
-            else if (e.Key == this.Fines)
+            else if (e.Key == Fines)
             {
                 if (App_On)
                 {
@@ -193,9 +193,9 @@ namespace Quaveria
                     }
                 }
             }
-            else if (e.Key == this.CameraOn)
+            else if (e.Key == CameraOn)
             {
-                Vehicle playerVeh = base.Player.Character.CurrentVehicle;
+                Vehicle playerVeh = Player.Character.CurrentVehicle;
 
                 if (App_On && (customCam.isActive || Exists(playerVeh) && playerVeh != null))
                 {
@@ -205,7 +205,7 @@ namespace Quaveria
                     if (customCam.isActive)
                     {
                         customCam.Deactivate();
-                        base.Player.Character.Visible = true;
+                        Player.Character.Visible = true;
                         Cam1 = false;
                         Game.DisplayText("Camera Disabled", 5000);
                     }
@@ -216,7 +216,7 @@ namespace Quaveria
                         // before it is attached.
                         CamOffset = new Vector3(-0.78F, 4.410004F, 0.95F);
                         CamRotation = new Vector3(0, 0, 0);
-                        CamPosition = base.Player.Character.GetBonePosition(Nbone);
+                        CamPosition = Player.Character.GetBonePosition(Nbone);
                         objCam = World.CreateObject("CJ_COK_LIGHT", CamPosition);
                         objCam.Visible = false;
                         objCam.AttachToVehicle(playerVeh, CamOffset, CamRotation);
@@ -229,7 +229,7 @@ namespace Quaveria
                         customCam.FOV = Game.CurrentCamera.FOV;
                         customCam.Activate();
                         Cam1 = true;
-                        base.Player.Character.Visible = false;
+                        Player.Character.Visible = false;
                         Game.DisplayText("Camera Enabled", 5000);
                     }
                 }
@@ -238,7 +238,7 @@ namespace Quaveria
 
         private void RouteFail_KeyDown(object sender, GTA.KeyEventArgs e)
         {
-            if (e.Key == this.TextFail)
+            if (e.Key == TextFail)
             {
                 if (App_On)
                 {
@@ -252,7 +252,7 @@ namespace Quaveria
                     }
                 }
             }
-            else if (!base.isKeyPressed(Keys.LShiftKey))
+            else if (!isKeyPressed(Keys.LShiftKey))
             {
                 return;
             }
@@ -281,7 +281,7 @@ namespace Quaveria
                     // Fade out and wait before moving, so the jump and the streaming of the new
                     // area happen behind a black screen.
                     Game.FadeScreenOut(1000, true);
-                    base.Player.Character.Position = positionA;
+                    Player.Character.Position = positionA;
                     // The world around the target is loaded right after the move, so the player
                     // isn't left on unloaded ground when the fade-in begins.
                     World.LoadEnvironmentNow(positionA);
@@ -297,7 +297,7 @@ namespace Quaveria
                     }
 
                     Game.FadeScreenOut(1000, true);
-                    base.Player.Character.Position = positionB;
+                    Player.Character.Position = positionB;
                     World.LoadEnvironmentNow(positionB);
                     Game.FadeScreenIn(2000);
                 }
@@ -311,7 +311,7 @@ namespace Quaveria
                     }
 
                     Game.FadeScreenOut(1000, true);
-                    base.Player.Character.Position = positionC;
+                    Player.Character.Position = positionC;
                     World.LoadEnvironmentNow(positionC);
                     Game.FadeScreenIn(2000);
                 }
@@ -325,7 +325,7 @@ namespace Quaveria
                     }
 
                     Game.FadeScreenOut(1000, true);
-                    base.Player.Character.Position = positionD;
+                    Player.Character.Position = positionD;
                     World.LoadEnvironmentNow(positionD);
                     Game.FadeScreenIn(2000);
                 }
@@ -339,7 +339,7 @@ namespace Quaveria
                     }
 
                     Game.FadeScreenOut(1000, true);
-                    base.Player.Character.Position = positionE;
+                    Player.Character.Position = positionE;
                     World.LoadEnvironmentNow(positionE);
                     Game.FadeScreenIn(2000);
                 }
@@ -425,18 +425,18 @@ namespace Quaveria
         {
             if (e.Key == StartRoute)
             {
-                Vector3 playerPosition = base.Player.Character.Position;
+                Vector3 playerPosition = Player.Character.Position;
 
                 // A route can only start within 4 units of BusStationA, and not again while it runs.
                 if (App_On && playerPosition.DistanceTo(BusStationA) < 4f && !Route_A)
                 {
                     // The closest vehicle within 25 units is taken as the route bus; if none is
                     // found, the route still starts with the player on foot.
-                    veh = World.GetClosestVehicle(base.Player.Character.Position, 25f);
+                    veh = World.GetClosestVehicle(Player.Character.Position, 25f);
 
                     if (Exists(veh) && veh != null)
                     {
-                        base.Player.Character.Task.EnterVehicle(veh, VehicleSeat.Driver);
+                        Player.Character.Task.EnterVehicle(veh, VehicleSeat.Driver);
                     }
 
                     // Path nodes are loaded so the blip's RouteActive can draw a route to the

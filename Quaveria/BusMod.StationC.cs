@@ -21,7 +21,7 @@ namespace Quaveria
 					Game.LoadAllPathNodes=true;
 						
 					Ped passenger1 = World.CreatePed(Passenger1C);
-					passenger1.Heading = (float)107.4233;
+					passenger1.Heading = 107.4233f;
 					
 					Blip blip1 = passenger1.AttachBlip();
 					blip1.Name = "Passenger";
@@ -34,7 +34,7 @@ namespace Quaveria
 					passenger1.BlockPermanentEvents = true;
 					
 					Ped passenger2 = World.CreatePed(Passenger2C);
-					passenger2.Heading = (float)75.34761;
+					passenger2.Heading = 75.34761f;
 					
 					Blip blip2 = passenger2.AttachBlip();
 					blip2.Name = "Passenger";

@@ -19,14 +19,8 @@ namespace Quaveria
             //CHECK PLAYER COORDINATES
             Vector3 PlayerCoords = Player.Character.Position;
 
-            //CHECK RACETRACK START COORDINATES
-            Vector3 A1 = new Vector3(RaceBusAPX, RaceBusAPY, RaceBusAPZ);
-
             //CHECK RACETRACK FINISHLINE COORDINATES
             Vector3 FinishA = new Vector3(FinishAX, FinishAY, FinishAZ);
-
-            //CHECK RACETRACK STARTLINE COORDINATES
-            Vector3 A2 = new Vector3(RaceBusBPX, RaceBusBPY, RaceBusBPZ);
 
             //CHECK RACETRACK FINISHLINE COORDINATES
             Vector3 FinishB = new Vector3(FinishBX, FinishBY, FinishBZ);
@@ -1131,8 +1125,7 @@ namespace Quaveria
 
                 else if (Race9_On == true)
                 {
-                    // Race 9 uses the finish built from FinishAX, FinishAY and FinishAZ. A1 and
-                    // A2, built at the top of the method, are not read here.
+                    // Race 9 uses the finish built from FinishAX, FinishAY and FinishAZ.
                     if (PlayerCoords.DistanceTo(FinishA) < 10)
                     {
                         Game.DisplayText("You Are The WINNER!!!! $5000 PrizeMoney Awarded", 5000);

@@ -532,7 +532,7 @@ namespace Quaveria
 			// The skin is captured before anything else runs, so it records what the player wore
 			// when the script loaded. Later code can restore it from this value after a uniform
 			// change.
-			SavedSkin = (GTA.value.PedSkin)this.Player.Skin;
+			SavedSkin = Player.Skin;
 
 			// The settings file has to be loaded before any GetValue call below. Every read after
 			// this line falls back to its inline default when a key or section is absent.
