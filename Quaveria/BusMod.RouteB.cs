@@ -13,13 +13,13 @@ namespace Quaveria
         {
             if (e.Key == EnterBus)
             {
-                Vector3 Position = Player.Character.Position;
+                Vector3 playerPosition = Player.Character.Position;
                 if (App_On && Route_B)
                 {
                     // Stops are tested in route order as an else-if chain, so only the first stop
                     // within 15 units (2D, height ignored) is handled per press. Stops placed
                     // closer than 30 units apart could shadow one another.
-                    if (Position.DistanceTo2D(BusStop1B) < 15 && !Exists(World.GetClosestPed(Passenger2B, 1.0f)))
+                    if (playerPosition.DistanceTo2D(BusStop1B) < 15 && !Exists(World.GetClosestPed(Passenger2B, 1.0f)))
                     {
                         // Passengers for the next stop are created before the boarding check. They
                         // are spawned even when nobody boards. While they wait, the stop's test
@@ -70,7 +70,7 @@ namespace Quaveria
                             stop1 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop2B) < 15 && !Exists(World.GetClosestPed(Passenger4B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop2B) < 15 && !Exists(World.GetClosestPed(Passenger4B, 1.0f)))
                     {
                         Ped ped4B = World.CreatePed(Passenger4B);
                         ped4B.Heading = 296.9627f;
@@ -106,7 +106,7 @@ namespace Quaveria
                             stop2 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop3B) < 15 && !Exists(World.GetClosestPed(Passenger5B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop3B) < 15 && !Exists(World.GetClosestPed(Passenger5B, 1.0f)))
                     {
                         Ped ped5B = World.CreatePed(Passenger5B);
                         ped5B.Heading = 227.2465f;
@@ -128,7 +128,7 @@ namespace Quaveria
                             stop3 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop4B) < 15 && !Exists(World.GetClosestPed(Passenger6B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop4B) < 15 && !Exists(World.GetClosestPed(Passenger6B, 1.0f)))
                     {
                         Ped ped6B = World.CreatePed(Passenger6B);
                         ped6B.Heading = 131.4037f;
@@ -154,7 +154,7 @@ namespace Quaveria
                             stop4 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop5B) < 15 && !Exists(World.GetClosestPed(Passenger8B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop5B) < 15 && !Exists(World.GetClosestPed(Passenger8B, 1.0f)))
                     {
                         Ped ped8B = World.CreatePed(Passenger8B);
                         ped8B.Heading = 102.6980f;
@@ -184,7 +184,7 @@ namespace Quaveria
                             stop5 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop6B) < 15 && !Exists(World.GetClosestPed(Passenger9B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop6B) < 15 && !Exists(World.GetClosestPed(Passenger9B, 1.0f)))
                     {
                         Ped ped9B = World.CreatePed(Passenger9B);
                         ped9B.Heading = 136.3291f;
@@ -210,7 +210,7 @@ namespace Quaveria
                             stop6 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop7B) < 15 && !Exists(World.GetClosestPed(Passenger11B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop7B) < 15 && !Exists(World.GetClosestPed(Passenger11B, 1.0f)))
                     {
                         Ped ped11B = World.CreatePed(Passenger11B);
                         ped11B.Heading = 114.0409f;
@@ -240,7 +240,7 @@ namespace Quaveria
                             stop7 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop8B) < 15 && !Exists(World.GetClosestPed(Passenger12B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop8B) < 15 && !Exists(World.GetClosestPed(Passenger12B, 1.0f)))
                     {
                         Ped ped12B = World.CreatePed(Passenger12B);
                         ped12B.Heading = 128.3785f;
@@ -262,7 +262,7 @@ namespace Quaveria
                             stop8 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop9B) < 15 && !Exists(World.GetClosestPed(Passenger13B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop9B) < 15 && !Exists(World.GetClosestPed(Passenger13B, 1.0f)))
                     {
                         Ped ped13B = World.CreatePed(Passenger13B);
                         ped13B.Heading = 206.7181f;
@@ -284,7 +284,7 @@ namespace Quaveria
                             stop9 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop10B) < 15 && !Exists(World.GetClosestPed(Passenger14B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop10B) < 15 && !Exists(World.GetClosestPed(Passenger14B, 1.0f)))
                     {
                         Ped ped14B = World.CreatePed(Passenger14B);
                         ped14B.Heading = 302.1966f;
@@ -310,7 +310,7 @@ namespace Quaveria
                             stop10 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop11B) < 15 && !Exists(World.GetClosestPed(Passenger16B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop11B) < 15 && !Exists(World.GetClosestPed(Passenger16B, 1.0f)))
                     {
                         Ped ped16B = World.CreatePed(Passenger16B);
                         ped16B.Heading = 205.1498f;
@@ -340,7 +340,7 @@ namespace Quaveria
                             stop11 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop12B) < 15 && !Exists(World.GetClosestPed(Passenger17B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop12B) < 15 && !Exists(World.GetClosestPed(Passenger17B, 1.0f)))
                     {
                         Ped ped17B = World.CreatePed(Passenger17B);
                         ped17B.Heading = 307.1994f;
@@ -362,7 +362,7 @@ namespace Quaveria
                             stop12 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop13B) < 15 && !Exists(World.GetClosestPed(Passenger18B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop13B) < 15 && !Exists(World.GetClosestPed(Passenger18B, 1.0f)))
                     {
                         // These two peds keep their spawn heading, since no heading is set for
                         // them.
@@ -388,7 +388,7 @@ namespace Quaveria
                             stop13 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop14B) < 15 && !Exists(World.GetClosestPed(Passenger20B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop14B) < 15 && !Exists(World.GetClosestPed(Passenger20B, 1.0f)))
                     {
                         Ped ped20B = World.CreatePed(Passenger20B);
                         ped20B.Heading = 212.4534f;
@@ -418,7 +418,7 @@ namespace Quaveria
                             stop14 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop15B) < 15 && !Exists(World.GetClosestPed(Passenger21B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop15B) < 15 && !Exists(World.GetClosestPed(Passenger21B, 1.0f)))
                     {
                         Ped ped21B = World.CreatePed(Passenger21B);
                         ped21B.Heading = 126.9455f;
@@ -440,7 +440,7 @@ namespace Quaveria
                             stop15 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop16B) < 15 && !Exists(World.GetClosestPed(Passenger22B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop16B) < 15 && !Exists(World.GetClosestPed(Passenger22B, 1.0f)))
                     {
                         Ped ped22B = World.CreatePed(Passenger22B);
                         Blip ped22Blip = ped22B.AttachBlip();
@@ -461,7 +461,7 @@ namespace Quaveria
                             stop16 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop17B) < 15 && !Exists(World.GetClosestPed(Passenger23B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop17B) < 15 && !Exists(World.GetClosestPed(Passenger23B, 1.0f)))
                     {
                         Ped ped23B = World.CreatePed(Passenger23B);
                         Blip ped23Blip = ped23B.AttachBlip();
@@ -485,7 +485,7 @@ namespace Quaveria
                             stop17 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop18B) < 15 && !Exists(World.GetClosestPed(Passenger25B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop18B) < 15 && !Exists(World.GetClosestPed(Passenger25B, 1.0f)))
                     {
                         Ped ped25B = World.CreatePed(Passenger25B);
                         ped25B.Heading = 300.0518f;
@@ -515,7 +515,7 @@ namespace Quaveria
                             stop18 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop19B) < 15 && !Exists(World.GetClosestPed(Passenger26B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop19B) < 15 && !Exists(World.GetClosestPed(Passenger26B, 1.0f)))
                     {
                         Ped ped26B = World.CreatePed(Passenger26B);
                         ped26B.Heading = 294.6233f;
@@ -537,7 +537,7 @@ namespace Quaveria
                             stop19 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop20B) < 15 && !Exists(World.GetClosestPed(Passenger27B, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop20B) < 15 && !Exists(World.GetClosestPed(Passenger27B, 1.0f)))
                     {
                         Ped ped27B = World.CreatePed(Passenger27B);
                         ped27B.Heading = 300.5810f;
@@ -563,7 +563,7 @@ namespace Quaveria
                             stop20 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(BusStop21B) < 15 && !Exists(World.GetClosestPed(NewDriver, 1.0f)))
+                    else if (playerPosition.DistanceTo2D(BusStop21B) < 15 && !Exists(World.GetClosestPed(NewDriver, 1.0f)))
                     {
                         // The relief driver is spawned at the NewDriver point in the player's
                         // relationship group, one stop before the end of the line. It is found
@@ -598,13 +598,13 @@ namespace Quaveria
                             stop23 = true;
                         }
                     }
-                    else if (Position.DistanceTo2D(EndOfLine) < 15)
+                    else if (playerPosition.DistanceTo2D(EndOfLine) < 15)
                     {
                         // Cruise speed handed to the relief driver's cruise task.
                         float driveSpeed = 10.0f;
                         // The relief driver is looked up within 1 unit of its spawn point, the
                         // same way passengers are.
-                        Ped passengerB = World.GetClosestPed(NewDriver, 1.0f);
+                        Ped reliefDriver = World.GetClosestPed(NewDriver, 1.0f);
                         // The relief driver takes over the vehicle found at the player, the bus
                         // the hand-over check below requires.
                         Vehicle closestVehicleT = World.GetClosestVehicle(Player.Character.Position, 0.0f);
@@ -618,15 +618,15 @@ namespace Quaveria
                         // The last step keeps the relief driver cruising with the vehicle at
                         // driveSpeed once seated.
                         DriveTask.AddTask.CruiseWithVehicle(closestVehicleT, driveSpeed, true);
-                        if (Exists(passengerB) && passengerB != null && Exists(closestVehicleT) && closestVehicleT != null)
+                        if (Exists(reliefDriver) && reliefDriver != null && Exists(closestVehicleT) && closestVehicleT != null)
                         {
-                            passengerB.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
-                            passengerB.BlockPermanentEvents = true;
-                            passengerB.Task.ClearAll();
-                            passengerB.Task.AlwaysKeepTask = true;
+                            reliefDriver.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
+                            reliefDriver.BlockPermanentEvents = true;
+                            reliefDriver.Task.ClearAll();
+                            reliefDriver.Task.AlwaysKeepTask = true;
                             // PerformSequence follows ClearAll and AlwaysKeepTask, so the wait,
                             // enter and cruise steps run as one kept task.
-                            passengerB.Task.PerformSequence(DriveTask);
+                            reliefDriver.Task.PerformSequence(DriveTask);
                             // The player is made to leave the vehicle on the same press. This
                             // overlaps with the driver's 5-second wait.
                             Player.Character.LeaveVehicle();
@@ -634,7 +634,7 @@ namespace Quaveria
                             // false, so this handler ignores further presses until Route_B is set
                             // again.
                             Player.Money += Wages;
-                            passengerB.NoLongerNeeded();
+                            reliefDriver.NoLongerNeeded();
                             Route_B = false;
                             // Route_On is cleared as well as Route_B, ending the route state.
                             // App_On is left as it is.

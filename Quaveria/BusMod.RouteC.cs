@@ -805,20 +805,20 @@ namespace Quaveria
                             Ped Ped30Clone = World.GetClosestPed(NewDriver, 1);
                             // The vehicle at the player's position is the bus the relief driver
                             // is sent to.
-                            Vehicle DriveTo1 = World.GetClosestVehicle(Player.Character.Position, 0);
+                            Vehicle Closest = World.GetClosestVehicle(Player.Character.Position, 0);
                             // The sequence is built before the existence check, and DriveTask is
                             // assigned even if the handover then fails.
                             DriveTask = new TaskSequence();
                             // The 5000 ms wait gives the player time to leave the bus before the
                             // driver gets in.
                             DriveTask.AddTask.Wait(5000); // 5 seconds
-                            DriveTask.AddTask.EnterVehicle(DriveTo1, VehicleSeat.Driver);
+                            DriveTask.AddTask.EnterVehicle(Closest, VehicleSeat.Driver);
                             // After taking the driver's seat, the relief driver drives off with
                             // the bus at Speeder, which is 10.
-                            DriveTask.AddTask.CruiseWithVehicle(DriveTo1, Speeder, true);
+                            DriveTask.AddTask.CruiseWithVehicle(Closest, Speeder, true);
                             // Only the driver and the vehicle at the player's position have to
                             // exist.
-                            if (Exists(Ped30Clone) && Ped30Clone != null && Exists(DriveTo1) && DriveTo1 != null)
+                            if (Exists(Ped30Clone) && Ped30Clone != null && Exists(Closest) && Closest != null)
                             {
                                 Ped30Clone.ChangeRelationship(RelationshipGroup.Player, Relationship.Respect);
                                 Ped30Clone.BlockPermanentEvents = true;
